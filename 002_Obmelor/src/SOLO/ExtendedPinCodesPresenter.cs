@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ApplicationUpdater.UI.MessageBoxEx;
+using Obmelor;
+using Obmelor.Resources;
+using Obmelor.Utilities;
+using Obmelor.Utilities.XmlReader;
+using Obmelor.SYLATO;
+using Obmelor.SOLO;
+
+namespace Obmelor.SOLO
+{
+    /// <summary>
+    /// Presenter for the PIN code list; works on the ExtendedPincodesModelView that the base class
+    /// built from the model.
+    /// </summary>
+    public class ExtendedPinCodesPresenter : ConfigurationPresenter, ICodeReaderPresenter
+    {
+        private ExtendedPincodesModelView _mv;
+        private IMainController _controller;
+
+        #region Properties
+
+        public IList<ConfigurationData> ModelData
+        {
+            get { return _model.Data; }
+        }
+
+        public void RefreshView()
+        {
+            _view.RefreshView();
+        }
+
+        /// <summary>
+        /// Returns a single group holding every PIN entry's data, in list order.
+        /// </summary>
+        public List<IEnumerable<ConfigurationData>> PinCodes
+        {
+            get
+            {
+                List<IEnumerable<ConfigurationData>> pinCodes = new List<IEnumerable<ConfigurationData>>();
+                IEnumerable<ExtendedValuesConfigurationData> pinCodesData = _mv.PinCodes.Select(x => x.Data);
+                pinCodes.Add(pinCodesData);
+
+                return pinCodes;
+            }
+        }
+
+        #endregion Properties
+
+        public ExtendedPinCodesPresenter(DeviceConfiguration model, IMainController controller, IConfigurationControl view)
+            : base(model, view)
+        {
+            // Null if the base class built a different model view type, and every member that uses
+            // _mv would then fail.
+            _mv = _modelView as ExtendedPincodesModelView;
+            _controller = controller;
+        }
+
+        public void LoadPinCodeDataFromFile(string fileName)
+        {
+            // Only the file entries whose Name matches an existing PIN entry are applied; entries
+            // with other names are ignored.
+            List<ConfigurationData> loadedData = ExcelUtils.CreateExtendedPinCodesTemplate(fileName).LoadParametersFromFile().ToList<ConfigurationData>();
+
+            // An empty or unreadable-yielding file leaves the current codes untouched.
+            if (loadedData != null && loadedData.Count > 0)
+            {
+                // Runs before the reset so the controller can act on unsaved changes while they
+                // still exist.
+                _controller.CheckConfigurationSaveStatus();
+                // PIN entries missing from the file end up at their default values, not at their
+                // previous ones.
+                _mv.ResetToDefaultData();
+
+                foreach (SingleExtendedPinCodeModel pin in _mv.PinCodes)
+                {
+                    ConfigurationData foundData = loadedData.Find(x => pin.Data.Name.Equals(x.Name));
+
+                    if (foundData != null)
+                    {
+                        pin.Data.CopyData(foundData);
+                    }
+                }
+                _view.RefreshView();
+            }
+        }
+
+        public void SavePinCodesToFile(string fileName)
+        {
+            List<SingleExtendedPinCodeModel> tmpList = _mv.PinCodes.ToList();
+            ExcelUtils.CreateExtendedPinCodesTemplate(fileName).SaveParametersToFile(tmpList.Select(x => x.Data));
+        }
+    }
+}
