@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ApplicationUpdater.UI.MessageBoxEx;
 using Obmelor;
-using Obmelor.Resources;
 using Obmelor.Utilities;
 using Obmelor.Utilities.XmlReader;
 using Obmelor.SYLATO;

@@ -5,7 +5,6 @@ using Obmelor.SYLATO;
 using Obmelor.Utilities;
 using Obmelor.SYLATO.Converter;
 using System;
-using Obmelor.Resources;
 
 namespace Obmelor.SOLO
 {

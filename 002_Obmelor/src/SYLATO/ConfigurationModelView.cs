@@ -54,7 +54,7 @@ namespace Obmelor.SYLATO
 		/// </summary>
 		/// <param name="args">list of optional parameters</param>
 		/// <returns>Enumerable list of parameter names (case-sensitive)</returns>
-		public abstract IEnumerable<string> GetConfigParameterNames( params object[] args );
+		public virtual IEnumerable<string> GetConfigParameterNames( params object[] args ) { return null; }
 
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace Obmelor.SYLATO
 		/// <param name="value">Value to assign.</param>
 		/// <param name="description">Description to assign</param>
 		protected void CreateAndAddConfigurationEntry<T>( out T cfgData,
-			string name, string value, string description )
+			string name, string value = "", string description = "" )
 			where T : ConfigurationData, new()
 		{
 			// Create a new Configuration Data object as default value
@@ -134,7 +134,7 @@ namespace Obmelor.SYLATO
 		/// <param name="defaultIndex">If the property is not on the list, use the default index as return value</param>
 		/// <returns>Index of the property from the list</returns>
 		protected T GetConfigurationDataPropertyFromList<T>(
-			T property, List<T> propertyList, int defaultIndex )
+			T property, List<T> propertyList, int defaultIndex = 0 )
 			where T: ConfigurationData
 		{
 			// Sanity check
@@ -212,7 +212,7 @@ namespace Obmelor.SYLATO
 		/// <param name="defaultVal">Value to assign if none exist</param>
 		/// <returns>The current value of the integer property</returns>
 		protected int GetIntProperty( ConfigurationData property,
-			int minVal, int maxVal, int defaultVal )
+			int minVal, int maxVal, int defaultVal = 0 )
 		{
 			// Invalid in model... Let's assign some default value
 			if( string.IsNullOrEmpty( property.Value ))

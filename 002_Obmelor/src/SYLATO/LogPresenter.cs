@@ -135,8 +135,8 @@ namespace Obmelor.SYLATO
                 }
                 else if (newEventsCount <= to)
                 {
-                    // Explicit range: ReadLog(5, 20) stores 5..21, so to starts at 21 and is cut
-                    // down to the count when the log is shorter, while from is kept as given.
+                    // Explicit range: ReadLog(5, 20) stores 5..20, and to is cut down to the
+                    // count when the log is shorter, while from is kept as given.
                     to = newEventsCount;
                 }
 
@@ -267,8 +267,7 @@ namespace Obmelor.SYLATO
 
         public void ReadLog(int from, int to)
         {
-            // Range(from, to - from + 2) yields from..to+1, so the maximum read later is to + 1.
-            _logRange = Enumerable.Range(from, to - from + 2);
+            _logRange = Enumerable.Range(from, to - from + 1);
 
             ReadLogInfo();
         }

@@ -11,7 +11,6 @@
 using System;
 using System.Collections.Generic;
 using Obmelor.SYLATO;
-using Obmelor.ModelViewPresenter;
 using Obmelor.Properties;
 using System.Linq;
 using System.ComponentModel;

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Obmelor.Properties;
 using System.ComponentModel;
+using DeviceConnector;
 
 namespace Obmelor.SYLATO
 {

@@ -253,7 +253,7 @@ namespace Obmelor.SYLATO
             // configurationDataBindingSource
             // 
             this.configurationDataBindingSource.AllowNew = false;
-            this.configurationDataBindingSource.DataSource = typeof(Obmelor.SYLATO.ConfigurationData);
+            this.configurationDataBindingSource.DataSource = typeof(Obmelor.ConfigurationData);
             // 
             // panel3
             // 
