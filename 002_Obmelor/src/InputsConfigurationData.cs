@@ -17,9 +17,9 @@ namespace Obmelor
         /// </summary>
         private const string PARSE_TEXT_VALUE = "(?<=;{0}).*?(?==.*?;)";
         /// <summary>
-        /// Number value is the digits between "=" and ";" after ";&lt;Name&gt;".
+        /// Number value is the digits between "=" and ";" of the ";&lt;Name&gt;" entry.
         /// </summary>
-        private const string PARSE_NUMBER_VALUE = @"(?<=;{0}.*?=)\d+(?=;)";
+        private const string PARSE_NUMBER_VALUE = @"(?<=;{0}[^;]*?=)\d+(?=;)";
 
         private string _numberValue;
 

@@ -206,6 +206,7 @@ namespace Obmelor
         private void modelDevice_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             IDeviceModel _model = sender as IDeviceModel;
+            iDeviceModelBindingSource.ResetBindings(false);
             if (string.Equals(e.PropertyName, "OperationProgress"))
             {                
                 toolStripProgressBar.Value = _modelDevice.OperationProgress;

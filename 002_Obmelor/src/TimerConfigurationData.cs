@@ -81,7 +81,7 @@ namespace Obmelor
             {
                 if (!DeviceConfiguration.RemoteMode)
                 {
-                    ValueSuffix = ValueSuffix;
+                    ValueSuffix = FilterDataValue("");
                 }
             }
 
