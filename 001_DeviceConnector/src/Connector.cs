@@ -91,7 +91,7 @@ namespace DeviceConnector
         }
 
         /// <summary>
-        /// Stops the running operation
+        /// Stops the running operation, or the next one when it has not started yet
         /// </summary>
         public void Cancel()
         {
@@ -105,7 +105,18 @@ namespace DeviceConnector
         /// </summary>
         public string Execute(SendOperation operation, Action<int> progress = null)
         {
-            _cancel = false;
+            try
+            {
+                return Send(operation, progress);
+            }
+            finally
+            {
+                _cancel = false;
+            }
+        }
+
+        private string Send(SendOperation operation, Action<int> progress)
+        {
             var response = new StringBuilder();
             List<string> packets = GetPackets(operation.Commands);
             for (int i = 0; i < packets.Count; i++)

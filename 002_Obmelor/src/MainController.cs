@@ -232,7 +232,10 @@ namespace Obmelor
 
         public void DeviceOperationCancel()
         {
-            _connector.Cancel();
+            if (_model.OperationInProgress)
+            {
+                _connector.Cancel();
+            }
         }
 
         public bool CheckOperationInProgress()
@@ -331,10 +334,7 @@ namespace Obmelor
                     OperationsEnabled = true;
                     if (showProgress)
                     {
-                        if (_model.Connected)
-                            _view.EnableDeviceOperations();
-                        else
-                            _view.StatusStripShow(false);
+                        _view.EnableDeviceOperations();
                     }
                     if (error)
                     {

@@ -7,6 +7,11 @@ namespace Obmelor.Tests
 {
     public class ConfigurationDataTests
     {
+        public ConfigurationDataTests()
+        {
+            DeviceConfiguration.RemoteMode = false;
+        }
+
         [Fact]
         public void Simple_ReadsOwnEntryAndWritesNameValue()
         {

@@ -79,6 +79,14 @@ namespace Obmelor.Tests
         }
 
         /// <summary>
+        /// A control or menu item of the main window, by its field name
+        /// </summary>
+        public static T Find<T>(Form form, string name) where T : class
+        {
+            return typeof(MainWindow).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form) as T;
+        }
+
+        /// <summary>
         /// Runs the window messages until the condition holds; fails after the timeout
         /// </summary>
         public static void WaitFor(Func<bool> condition, int timeout = 10000)

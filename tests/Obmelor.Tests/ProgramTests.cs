@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Windows.Forms;
+using Obmelor.Properties;
+using Xunit;
+using static Obmelor.Tests.Support;
+
+namespace Obmelor.Tests
+{
+    public class ProgramTests
+    {
+
+        [Fact]
+        public void Start_OpensMainWindowWithTheSoloKcTabs()
+        {
+            Settings.Default.Protocol = (int)Protocol.USB;
+            using (var window = new MainWindow())
+            {
+                window.Show();
+
+                Assert.Equal("BRILELIN-WARE", window.Text);
+                Assert.Equal(DeviceConfiguration.SOLO_KC, Find<ComboBox>(window, "comboBoxDeviceType").SelectedItem);
+                Assert.Equal(new[] { Resources.Intercom, Resources.Users, Resources.Inputs, Resources.Outputs, Resources.Administration, Resources.Misc, Resources.Log },
+                    Find<TabControl>(window, "tabControlMain").TabPages.Cast<TabPage>().Skip(1).Select(x => x.Text));
+                Assert.NotEmpty(Find<ComboBox>(window, "comboBoxConnPort").Items);
+            }
+        }
+
+        [Fact]
+        public void DiagnosticsWindowState_IsKeptForTheNextStart()
+        {
+            Settings.Default.Protocol = (int)Protocol.USB;
+            var context = new ObmelorContext();
+            var menu = Find<ToolStripMenuItem>(context.MainForm, "showDiagnosticsWindowToolStripMenuItem");
+            bool visible = menu.Checked;
+            menu.PerformClick();
+            context.MainForm.Close();
+
+            Settings.Default.Reload();
+            Assert.Equal(!visible, Settings.Default.TerminalVisible);
+            context = new ObmelorContext();
+            Assert.Equal(!visible, Find<ToolStripMenuItem>(context.MainForm, "showDiagnosticsWindowToolStripMenuItem").Checked);
+            context.MainForm.Close();
+        }
+
+        [Fact]
+        public void ConnectionProtocolChange_ReopensTheMainWindowInTheNewMode()
+        {
+            Settings.Default.Protocol = (int)Protocol.USB;
+            Settings.Default.Save();
+            var context = new ObmelorContext();
+            Form first = context.MainForm;
+
+            Settings.Default.Protocol = (int)Protocol.SMS;
+            Support.Answering(DialogResult.OK, () => Find<ToolStripMenuItem>(first, "connectionProtocolToolStripMenuItem").PerformClick());
+
+            Assert.True(first.IsDisposed);
+            Assert.NotSame(first, context.MainForm);
+            Assert.True(MainController.Instance.RemoteModeEnabled);
+            context.MainForm.Close();
+            Settings.Default.Protocol = (int)Protocol.USB;
+            Settings.Default.Save();
+        }
+    }
+}
