@@ -22,7 +22,7 @@ namespace DeviceConnector
         private Thread _readThread;
         private readonly StringBuilder _received = new StringBuilder();
         private readonly object _sync = new object();
-        private volatile bool _cancel;
+        protected volatile bool _cancel;
 
         public bool InitSmsSent { get; set; }
         public int? SentMessages { get; protected set; }
@@ -54,7 +54,7 @@ namespace DeviceConnector
         /// <summary>
         /// Opens the port; throws when it can't be opened
         /// </summary>
-        public void Open(string portName)
+        public virtual void Open(string portName)
         {
             Close();
             _port = new SerialPort(portName, 115200, Parity.None, 8, StopBits.One);
@@ -64,7 +64,7 @@ namespace DeviceConnector
             _readThread.Start();
         }
 
-        public void Close()
+        public virtual void Close()
         {
             SerialPort port = _port;
             _port = null;
@@ -170,7 +170,10 @@ namespace DeviceConnector
             return packets;
         }
 
-        private string Exchange(string text, string endFlag)
+        /// <summary>
+        /// Writes one packet and returns the answer up to the end flag; null when cancelled
+        /// </summary>
+        protected virtual string Exchange(string text, string endFlag)
         {
             lock (_sync)
             {

@@ -24,7 +24,7 @@ namespace Obmelor
 
         private readonly IMainWindow _view;
         private readonly DeviceModel _model;
-        private readonly Connector _connector = new Connector();
+        private readonly Connector _connector;
         private readonly SynchronizationContext _ui;
         private Dictionary<string, string> _deviceValues;
         private Dictionary<string, string> _savedValues;
@@ -46,6 +46,7 @@ namespace Obmelor
             _ui = SynchronizationContext.Current ?? new SynchronizationContext();
             ConnectionProtocol = (Protocol)Settings.Default.Protocol;
             DeviceConfiguration.RemoteMode = ConnectionProtocol != Protocol.USB;
+            _connector = new Connector();
 
             _connector.DataSent += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, true), null);
             _connector.DataReceived += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, false), null);
@@ -100,7 +101,7 @@ namespace Obmelor
             Run(Resources.Connecting, DeviceOperation.ReadDeviceInfo, Commands("INFO;"), true,
                 response =>
                 {
-                    _model.SetDeviceInfo(response, false);
+                    _model.SetDeviceInfo(response, RemoteModeEnabled);
                     _model.Connected = true;
                     _view.ChangeConnectivity(false);
                     _view.ShowReadConfigPrompt();
@@ -115,7 +116,7 @@ namespace Obmelor
 
         public void Disconnect()
         {
-            _connector.Cancel();
+            DeviceOperationCancel();
             _connector.Close();
             _model.Connected = false;
             _model.SetDeviceInfo("", false);
@@ -124,7 +125,7 @@ namespace Obmelor
 
         public void ExitApplication()
         {
-            _connector.Cancel();
+            DeviceOperationCancel();
             _connector.Close();
         }
 
