@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ApplicationUpdater.UI.MessageBoxEx;
 using Obmelor.Properties;
 
 namespace Obmelor
@@ -36,6 +37,8 @@ namespace Obmelor
         {
             var mainWindow = new MainWindow();
             mainWindow.CheckLogVisible(Settings.Default.TerminalVisible);
+            mainWindow.ApplicationUpdateRequest += (s, e) =>
+                new UpdateChecker(mainWindow).Check(Settings.Default.UpdateLocation, typeof(Program).Assembly.GetName().Version);
             mainWindow.ConnectionProtocolChanged += () =>
             {
                 _reopen = true;
