@@ -29,7 +29,12 @@ namespace DeviceConnector
         public int? ReceivedMessages { get; protected set; }
         public int Timeout { get; set; }
 
-        public bool IsOpen
+        /// <summary>
+        /// The type of the operation that runs
+        /// </summary>
+        protected DeviceOperation OperationType { get; private set; }
+
+        public virtual bool IsOpen
         {
             get { return _port != null && _port.IsOpen; }
         }
@@ -105,6 +110,7 @@ namespace DeviceConnector
         /// </summary>
         public string Execute(SendOperation operation, Action<int> progress = null)
         {
+            OperationType = operation.Type;
             try
             {
                 return Send(operation, progress);

@@ -29,6 +29,7 @@ namespace Obmelor
         private Dictionary<string, string> _deviceValues;
         private Dictionary<string, string> _savedValues;
         private bool _operationsEnabled = true;
+        private bool _remoteTimedOut;
 
         public static IMainController Instance { get; private set; }
 
@@ -46,13 +47,24 @@ namespace Obmelor
             _ui = SynchronizationContext.Current ?? new SynchronizationContext();
             ConnectionProtocol = (Protocol)Settings.Default.Protocol;
             DeviceConfiguration.RemoteMode = ConnectionProtocol != Protocol.USB;
-            _connector = new Connector();
+            _connector = ConnectionProtocol == Protocol.FTP ? new FtpConnector() : ConnectionProtocol == Protocol.SMS ? new SmsConnector() : new Connector();
 
+            var ftp = _connector as FtpConnector;
+            if (ftp != null)
+            {
+                ftp.CommandsUploaded += (s, e) => _view.ShowInitSmsMessage(_connector, e.InitMessage, e.PhoneNumber);
+                ftp.StateChanged += state => _ui.Post(x => _view.ToolStripText((FtpOperationState)state), null);
+            }
+            var counters = _connector as INotifyPropertyChanged;
+            if (counters != null)
+            {
+                counters.PropertyChanged += (s, e) => _ui.Post(x => _model.OnPropertyChanged(e.PropertyName), null);
+            }
             _connector.DataSent += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, true), null);
             _connector.DataReceived += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, false), null);
 
             _model = new DeviceModel(_connector, new SoloKcDeviceConfiguration());
-            _view.EnableConnectionOptions(_view.ShowModel(_model));
+            _view.EnableConnectionOptions(_view.ShowModel(_model) || ftp != null);
             _view.ChangeConnectivity(true);
             _savedValues = Values();
         }
@@ -88,13 +100,24 @@ namespace Obmelor
 
         public void Connect(string portName, Protocol protocol)
         {
+            var ftp = _connector as FtpConnector;
+            var sms = _connector as SmsConnector;
+            if (sms != null)
+            {
+                sms.PhoneNumber = Settings.Default.RemotePhoneNumber;
+            }
             try
             {
+                if (ftp != null)
+                {
+                    Settings s = Settings.Default;
+                    ftp.SetLogins(s.ServerAddress, s.ServerPort, s.FtpUser, s.FtpPass, s.Apn, s.IspUser, s.IspPass, s.RemotePhoneNumber);
+                }
                 _connector.Open(portName);
             }
             catch (Exception)
             {
-                _view.ErrorMessage = Resources.FailedToOpenPort;
+                _view.ErrorMessage = ftp != null ? Resources.FtpLoginFailed : Resources.FailedToOpenPort;
                 return;
             }
 
@@ -102,15 +125,23 @@ namespace Obmelor
                 response =>
                 {
                     _model.SetDeviceInfo(response, RemoteModeEnabled);
+                    if (ftp != null)
+                    {
+                        // The device left its whole configuration: the read prompt applies it
+                        _model.ConfigResponse = response;
+                    }
                     _model.Connected = true;
                     _view.ChangeConnectivity(false);
-                    _view.ShowReadConfigPrompt();
+                    if (RemoteModeEnabled)
+                        _view.ChangeRemoteOptions(true);
+                    else
+                        _view.ShowReadConfigPrompt();
                 },
                 () =>
                 {
                     _connector.Close();
                     _view.ChangeConnectivity(true);
-                    _view.ErrorMessage = Resources.ConnectingToDeviceFailed;
+                    _view.ErrorMessage = Failure(Resources.ConnectingToDeviceFailed, Resources.NoResponseFromRemoteDevice);
                 });
         }
 
@@ -165,7 +196,7 @@ namespace Obmelor
 
         public void ReadConfiguration(bool readLcd)
         {
-            var commands = Commands("PALL;");
+            var commands = Commands("PALL;", "PLOG;");
             if (readLcd)
             {
                 commands.Add(new ConfigurationCommand("NAME=RD;", true));
@@ -183,9 +214,9 @@ namespace Obmelor
         public void ReadConfiguration(SmsReadOperation operation)
         {
             Run(Resources.ReadingConfigurationFromDevice, DeviceOperation.ReadConfiguration,
-                Commands(operation.CommandsMessage.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x + ";").ToArray()), true,
+                operation.CommandsMessage.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => new ConfigurationCommand(x + ";")).ToList(), true,
                 response => _model.Configuration.ParseConfiguration(response),
-                () => _view.ErrorMessage = Resources.ReadingOfConfigurationDataFromDeviceFailed);
+                () => _view.ErrorMessage = Failure(Resources.ReadingOfConfigurationDataFromDeviceFailed, Resources.ReadingFromRemoteTimedOut));
         }
 
         /// <summary>
@@ -197,6 +228,7 @@ namespace Obmelor
             _deviceValues = Values();
             _savedValues = _deviceValues;
             _model.ConfigurationSource = Resources.FromDevice;
+            OnPropertyChanged("ConfigResponse");
         }
 
         /// <summary>
@@ -228,12 +260,13 @@ namespace Obmelor
                     _deviceValues = Values();
                     _view.InfoMessage = Tuple.Create(Resources.SendConfigurationComplete, Resources.SendConfigurationCaption);
                 },
-                () => _view.ErrorMessage = Resources.SendingOfCommandsToDeviceFailed);
+                () => _view.ErrorMessage = Failure(Resources.SendingOfCommandsToDeviceFailed, Resources.NoResponseFromRemoteDevice));
         }
 
         public void DeviceOperationCancel()
         {
-            if (_model.OperationInProgress)
+            if (_model.OperationInProgress && (!RemoteModeEnabled
+                || _view.QuestionMessage(null, Resources.TerminateSmsTransfer, Resources.TerminateSmsTransferCaption) == DialogResult.Yes))
             {
                 _connector.Cancel();
             }
@@ -253,7 +286,7 @@ namespace Obmelor
         public void RebootSystem()
         {
             Run(Resources.SendingRebootCommandToSystem, DeviceOperation.Command, Commands("REBOOT;"), true,
-                response => { }, () => _view.ErrorMessage = Resources.SendingOfCommandsToDeviceFailed);
+                response => { }, () => _view.ErrorMessage = Failure(Resources.SendingOfCommandsToDeviceFailed, Resources.NoResponseFromRemoteDevice));
         }
 
         public void ClearDeviceSD()
@@ -278,13 +311,22 @@ namespace Obmelor
         public void ReadLogInfoRemote(IOperationRequester requester)
         {
             Run(Resources.ReadLog, DeviceOperation.ReadLog, Commands("PLOG;"), false,
-                requester.OperationResponseLogInfoRemote, () => _view.ErrorMessage = Resources.LogReadError);
+                requester.OperationResponseLogInfoRemote, () => _view.ErrorMessage = Failure(Resources.LogReadError, Resources.ReadingFromRemoteTimedOut));
         }
 
         public void ReadLogEventsRemote(IOperationRequester requester, SmsReadOperation operation)
         {
             Run(Resources.ReadLog, DeviceOperation.ReadLog, Commands(operation.CommandsMessage), false,
-                requester.OperationResponse, () => _view.ErrorMessage = Resources.LogReadError);
+                requester.OperationResponse, () => _view.ErrorMessage = Failure(Resources.LogReadError, Resources.ReadingFromRemoteTimedOut));
+        }
+
+        /// <summary>
+        /// The message of a failed operation; in SMS mode a remote device that did not answer in
+        /// time has a message of its own
+        /// </summary>
+        private string Failure(string message, string remoteTimeoutMessage)
+        {
+            return _remoteTimedOut ? remoteTimeoutMessage : message;
         }
 
         private static List<ConfigurationCommand> Commands(params string[] commands)
@@ -318,14 +360,15 @@ namespace Obmelor
             ThreadPool.QueueUserWorkItem(state =>
             {
                 string response = null;
-                bool error = false;
+                bool error = false, timedOut = false;
                 try
                 {
                     response = _connector.Execute(operation, progress => _ui.Post(x => _model.OperationProgress = progress, null));
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
                     error = true;
+                    timedOut = e is TimeoutException && RemoteModeEnabled;
                 }
                 _ui.Post(x =>
                 {
@@ -337,12 +380,18 @@ namespace Obmelor
                     {
                         _view.EnableDeviceOperations();
                     }
+                    _remoteTimedOut = timedOut;
                     if (error)
                     {
                         failed();
                     }
                     else if (response == null)
                     {
+                        if (!_model.Connected)
+                        {
+                            _connector.Close();
+                            _view.ChangeConnectivity(true);
+                        }
                         _view.InfoMessage = Tuple.Create(Resources.OperationCancelledCaption, Resources.OperationCancelledCaption);
                     }
                     else

@@ -900,6 +900,11 @@ namespace Obmelor
 
         private void rebootGSMToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (_mainController.RemoteModeEnabled && _questionMessage(this, Obmelor.Properties.Resources.SendRebootToRemote,
+                Obmelor.Properties.Resources.RebootToRemoteCaption) != DialogResult.Yes)
+            {
+                return;
+            }
             _mainController.RebootSystem();
         }
 

@@ -26,6 +26,26 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void HelpAboutShowsTheAboutBox_FileExitClosesTheLink()
+        {
+            using (new DeviceStandIn())
+            {
+                Settings.Default.Protocol = (int)Protocol.USB;
+                var window = new MainWindow();
+                window.Show();
+                var controller = (MainController)MainController.Instance;
+                controller.Connector.Open("COM7");
+
+                string[] about = Answering(DialogResult.OK, () => Find<ToolStripMenuItem>(window, "aboutToolStripMenuItem").PerformClick());
+                Find<ToolStripMenuItem>(window, "exitToolStripMenuItem").PerformClick();
+
+                Assert.Equal(Resources.About, about.Single().Split(':')[0]);
+                Assert.False(controller.Connector.IsOpen);
+                Assert.True(window.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void DiagnosticsWindowState_IsKeptForTheNextStart()
         {
             Settings.Default.Protocol = (int)Protocol.USB;

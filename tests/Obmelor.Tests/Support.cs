@@ -11,8 +11,9 @@ using Xunit;
 namespace Obmelor.Tests
 {
     /// <summary>
-    /// Starts the device stand-in (stubs/device.py) on a pseudo-terminal linked as ./COM7 in a
-    /// folder of its own, which becomes the current folder while it runs
+    /// Starts the device stand-in (stubs/device.py, or another script of stubs/ such as modem.py)
+    /// on a pseudo-terminal linked as ./COM7 (or the port given) in a folder of its own, which
+    /// becomes the current folder while it runs
     /// </summary>
     public sealed class DeviceStandIn : IDisposable
     {
@@ -22,18 +23,22 @@ namespace Obmelor.Tests
         public string Folder { get; private set; }
         public string Keypad { get; private set; }
 
-        public DeviceStandIn(params string[] options)
+        public DeviceStandIn(params string[] options) : this("device.py", "COM7", options)
+        {
+        }
+
+        public DeviceStandIn(string script, string port, params string[] options)
         {
             Folder = Path.Combine(Path.GetTempPath(), "obmelor-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             Keypad = Path.Combine(Folder, "keypad");
-            string script = Path.Combine(Support.RepositoryRoot, "stubs", "device.py");
+            string control = script == "device.py" ? string.Format("--control \"{0}\"", Keypad) : "";
             _process = Process.Start(new ProcessStartInfo("python3",
-                string.Format("\"{0}\" --link \"{1}\" --control \"{2}\" {3}", script, Path.Combine(Folder, "COM7"), Keypad, string.Join(" ", options)))
+                string.Format("\"{0}\" --link \"{1}\" {2} {3}", Path.Combine(Support.RepositoryRoot, "stubs", script), Path.Combine(Folder, port), control, string.Join(" ", options)))
             {
                 UseShellExecute = false
             });
-            Support.WaitFor(() => File.Exists(Path.Combine(Folder, "COM7")) && File.Exists(Keypad));
+            Support.WaitFor(() => File.Exists(Path.Combine(Folder, port)) && (control == "" || File.Exists(Keypad)));
             Environment.CurrentDirectory = Folder;
         }
 

@@ -854,6 +854,12 @@ namespace Obmelor.Properties {
                 return ResourceManager.GetString("FtpInitSmsWindowTitle", resourceCulture);
             }
         }
+
+        internal static string FtpLoginFailed {
+            get {
+                return ResourceManager.GetString("FtpLoginFailed", resourceCulture);
+            }
+        }
         
         internal static string General {
             get {

@@ -6,9 +6,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
+using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
+using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
@@ -52,6 +55,10 @@ namespace Obmelor.SOLO
             _presenter = new ConfigurationPresenter(model, this);
 
             SetControlsText();
+            if (MainController.Instance.RemoteModeEnabled)
+            {
+                RemoteButtonsAppereance.RemoteWindow(this, buttonRemoteRead_Click, buttonRemoteSend_Click);
+            }
         }
         #endregion
 
@@ -102,6 +109,23 @@ namespace Obmelor.SOLO
             }
         }
 
+
+        private void buttonRemoteRead_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteRead())
+            {
+                MainController.Instance.ReadConfiguration(new SmsReadOperation("", ";PTN;PLN;", "TN1"));
+            }
+        }
+
+        private void buttonRemoteSend_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteSend())
+            {
+                MainController.Instance.SendConfiguration(_mv.GetConfigParameterNames(), false);
+            }
+        }
+
         #endregion
     }
 
@@ -119,6 +143,11 @@ namespace Obmelor.SOLO
         public AdministrationModelView(IList<ConfigurationData> modelData, int administrators, bool pinCodeNotification)
             : base(modelData, administrators, pinCodeNotification)
         {
+        }
+
+        public override IEnumerable<string> GetConfigParameterNames(params object[] args)
+        {
+            return Administrators.Select(x => x.AdminNumberCfg.Name).Concat(_lnParameters.Select(x => x.Name)).ToList();
         }
 
         public override void ResetToDefaultData()

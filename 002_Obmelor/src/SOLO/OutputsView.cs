@@ -3,11 +3,15 @@
  * (sent as the text after the name) and its time in seconds (the value). The entries are created
  * by an OutputsModelView through a plain ConfigurationPresenter.
  */
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
+using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
+using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
@@ -48,6 +52,10 @@ namespace Obmelor.SOLO
             _presenter = new ConfigurationPresenter(model, this);
 
             SetControlsText();
+            if (MainController.Instance.RemoteModeEnabled)
+            {
+                RemoteButtonsAppereance.RemoteWindow(this, buttonRemoteRead_Click, buttonRemoteSend_Click);
+            }
         }
         #endregion
 
@@ -91,6 +99,22 @@ namespace Obmelor.SOLO
         private void dataGridViewOutputs_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
+        }
+
+        private void buttonRemoteRead_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteRead())
+            {
+                MainController.Instance.ReadConfiguration(new SmsReadOperation("", ";POUT;", "OUT1"));
+            }
+        }
+
+        private void buttonRemoteSend_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteSend())
+            {
+                MainController.Instance.SendConfiguration(_mv.Outputs.Select(x => x.Name).ToList(), false);
+            }
         }
 
         #endregion

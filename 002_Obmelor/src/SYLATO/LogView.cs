@@ -263,6 +263,10 @@ namespace Obmelor.SYLATO
             {
                 WindowStyle();
             }
+            else if (e.PropertyName.Equals("ConfigResponse"))
+            {
+                _presenter.NotifyReadConfigFinished(_mainController.Model.ConfigResponse);
+            }
         }
 
         private void buttonReadLast_Click(object sender, EventArgs e)

@@ -264,12 +264,12 @@ namespace Obmelor.SYLATO
 
         private void UsersView_Paint(object sender, PaintEventArgs e)
         {
-            // Paint runs repeatedly, so the flag limits the remote welcome box to the first paint
-            // after remote mode is on.
+            // Paint runs repeatedly, also while the box is open, so the flag is set before it is
+            // shown: the remote welcome box comes once, on the first paint in remote mode.
             if (_mainController.RemoteModeEnabled && !_confirmed)
             {
-                MessageBox.Show(Resources.RemoteUsersWelcomeMessage, Resources.UsersLimit, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _confirmed = true;
+                MessageBox.Show(Resources.RemoteUsersWelcomeMessage, Resources.UsersLimit, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

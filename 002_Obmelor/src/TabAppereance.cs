@@ -1,0 +1,57 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Obmelor.Properties;
+
+namespace Obmelor
+{
+    /// <summary>
+    /// Controls of the tabs laid out in code. A column shows the resource text named like its
+    /// property, or the one named after a colon ("CodeEnabled:ModeEnabled"), else the name itself.
+    /// </summary>
+    public struct TabAppereance
+    {
+        /// <summary>
+        /// A grid of the rows with one column a property: a check box for a bool, text for the
+        /// others, read-only for Name and for a property without a setter
+        /// </summary>
+        public static DataGridView NewGrid(BindingSource rows, params string[] columns)
+        {
+            var grid = new DataGridView
+            {
+                Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+            };
+            PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(rows);
+            foreach (string column in columns)
+            {
+                PropertyDescriptor property = properties[column.Split(':')[0]];
+                DataGridViewColumn gridColumn = property.PropertyType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                gridColumn.Name = gridColumn.DataPropertyName = property.Name;
+                gridColumn.HeaderText = Resources.ResourceManager.GetString(column.Split(':').Last()) ?? property.Name;
+                gridColumn.ReadOnly = property.IsReadOnly || property.Name == "Name";
+                grid.Columns.Add(gridColumn);
+            }
+            grid.DataSource = rows;
+            return grid;
+        }
+
+        /// <summary>
+        /// A drop-down list of the items (shown by Description) whose selection is the property
+        /// </summary>
+        public static ComboBox NewChoice(BindingSource source, string property, object items)
+        {
+            var choice = new ComboBox { DataSource = items, DisplayMember = "Description", DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
+            choice.DataBindings.Add("SelectedItem", source, property, true, DataSourceUpdateMode.OnPropertyChanged);
+            return choice;
+        }
+
+        public static Button NewButton(string text, EventHandler click)
+        {
+            var button = new Button { Text = text, AutoSize = true };
+            button.Click += click;
+            return button;
+        }
+    }
+}
