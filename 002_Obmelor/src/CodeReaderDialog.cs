@@ -10,7 +10,7 @@ namespace Obmelor
 {
     /// <summary>
     /// While open, each code entered at the device's keypad (;CODE=n;) goes into the first empty
-    /// entry of the device type's PIN table
+    /// entry of the device type's PIN table ("0" is the stored form of no code)
     /// </summary>
     public class CodeReaderDialog : Form
     {
@@ -60,7 +60,7 @@ namespace Obmelor
         private void AddCode(string code)
         {
             var presenter = _configuration.CodeReaderPresenter;
-            ConfigurationData empty = presenter.PinCodes.SelectMany(x => x).FirstOrDefault(x => string.IsNullOrEmpty(x.Value));
+            ConfigurationData empty = presenter.PinCodes.SelectMany(x => x).FirstOrDefault(x => string.IsNullOrEmpty(x.Value) || x.Value == "0");
             if (empty != null)
             {
                 empty.Value = code;

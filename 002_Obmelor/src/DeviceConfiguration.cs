@@ -14,6 +14,8 @@ namespace Obmelor
     public abstract class DeviceConfiguration
     {
         public const string SOLO_KC = "SOLO KC";
+        public const string SYLATO = "SYLATO";
+        public const string ZEUS = "ZEUS";
 
         /// <summary>
         /// True while the program talks to a remote device (SMS or FTP); parsers then keep the

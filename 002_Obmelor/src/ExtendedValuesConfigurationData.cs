@@ -51,7 +51,12 @@ namespace Obmelor
             base.CopyData(configItem);
 
             ExtendedValuesConfigurationData extendedValueData = configItem as ExtendedValuesConfigurationData;
-            // configItem must be of this type, as its fields are read without a null check.
+            // An entry of another type, such as a spreadsheet row, brings only its value and
+            // description.
+            if (extendedValueData == null)
+            {
+                return;
+            }
             BaseModuleAppendix = extendedValueData.BaseModuleAppendix;
             ExtendedModulesAppendix = extendedValueData.ExtendedModulesAppendix;
             ModuleFlag = extendedValueData.ModuleFlag;

@@ -63,7 +63,7 @@ namespace Obmelor
             _connector.DataSent += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, true), null);
             _connector.DataReceived += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, false), null);
 
-            _model = new DeviceModel(_connector, new SoloKcDeviceConfiguration());
+            _model = new DeviceModel(_connector, new SoloKcDeviceConfiguration(), new SylatoDeviceConfiguration(), new ZeusDeviceConfiguration());
             _view.EnableConnectionOptions(_view.ShowModel(_model) || ftp != null);
             _view.ChangeConnectivity(true);
             _savedValues = Values();
@@ -411,7 +411,8 @@ namespace Obmelor
             var values = new Dictionary<string, string>();
             foreach (ConfigurationData data in _model.Configuration.Data)
             {
-                values[data.Name] = data.Value;
+                ConfigurationCommand command = data.GetCommand();
+                values[data.Name] = string.Join("\n", data.Value, data.Description, command == null ? "" : command.Command);
             }
             return values;
         }

@@ -921,11 +921,11 @@ namespace Obmelor
 
         private void pINCodeReaderToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            EnableRefreshTimer(false);
             if(this._modelDevice.Configuration.CodeReaderPresenter == null)
             {
                 return;
             }            
+            EnableRefreshTimer(false);
             
             _codeReaderView = CodeReaderDialog.Instance(_mainController.Connector, this._modelDevice.Configuration);            
             _codeReaderView.FormClosed += _codeReaderView_FormClosed;            

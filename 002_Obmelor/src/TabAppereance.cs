@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Obmelor.Properties;
+using Obmelor.SYLATO;
 
 namespace Obmelor
 {
@@ -38,11 +39,13 @@ namespace Obmelor
         }
 
         /// <summary>
-        /// A drop-down list of the items (shown by Description) whose selection is the property
+        /// A drop-down list of the items (shown by Description) whose selection is the property.
+        /// With a binding context of its own the list loads at once, also on a tab page that is
+        /// added to the window later.
         /// </summary>
         public static ComboBox NewChoice(BindingSource source, string property, object items)
         {
-            var choice = new ComboBox { DataSource = items, DisplayMember = "Description", DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
+            var choice = new ComboBox { BindingContext = new BindingContext(), DataSource = items, DisplayMember = "Description", DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
             choice.DataBindings.Add("SelectedItem", source, property, true, DataSourceUpdateMode.OnPropertyChanged);
             return choice;
         }
@@ -52,6 +55,29 @@ namespace Obmelor
             var button = new Button { Text = text, AutoSize = true };
             button.Click += click;
             return button;
+        }
+
+        /// <summary>
+        /// Buttons that export the presenter's PIN codes to a spreadsheet (xlsx) and import them
+        /// </summary>
+        public static FlowLayoutPanel NewFileButtons(ICodeReaderPresenter presenter)
+        {
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true };
+            panel.Controls.Add(NewButton(Resources.ExportToFile, (s, e) => WithFile(new SaveFileDialog(), presenter.SavePinCodesToFile)));
+            panel.Controls.Add(NewButton(Resources.ImporFromFile, (s, e) => WithFile(new OpenFileDialog(), presenter.LoadPinCodeDataFromFile)));
+            return panel;
+        }
+
+        private static void WithFile(FileDialog dialog, Action<string> action)
+        {
+            using (dialog)
+            {
+                dialog.Filter = "xlsx|*.xlsx";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    action(dialog.FileName);
+                }
+            }
         }
     }
 }

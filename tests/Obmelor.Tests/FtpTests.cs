@@ -38,6 +38,11 @@ namespace Obmelor.Tests
             process.WaitForExit(2000);
         }
 
+        private static ConfigurationData Mic(IDeviceModel model)
+        {
+            return model.Configuration.Data.First(x => x.Name == "MIC");
+        }
+
         /// <summary>
         /// Starts the server on a free port in a folder of its own, sets the settings for it and
         /// opens the main window in FTP mode
@@ -55,6 +60,7 @@ namespace Obmelor.Tests
             {
                 WaitFor(() =>
                 {
+                    Assert.False(server.HasExited, "python3 -m pyftpdlib did not start (package python3-pyftpdlib)");
                     try { new TcpClient(IPAddress.Loopback.ToString(), port).Close(); return true; }
                     catch (SocketException) { return false; }
                 });
@@ -65,7 +71,7 @@ namespace Obmelor.Tests
                 s.FtpUser = User;
                 s.FtpPass = Password;
                 s.Apn = "internet";
-                s.RemotePhoneNumber = "+38640123456";
+                s.IspUser = s.IspPass = "";
                 s.UserClipsSendAll = false;
                 using (var window = new MainWindow())
                 {
@@ -102,7 +108,7 @@ namespace Obmelor.Tests
                 var model = controller.Model;
                 var states = new List<string>();
                 Find<ToolStripStatusLabel>(window, "toolStripStatusLabelOperation").TextChanged += (s, e) => states.Add(((ToolStripItem)s).Text);
-                string stateFile = Path.Combine(folder + "-device.json");
+                string stateFile = folder + "-device.json";
 
                 string sms = Regex.Match(string.Join(" ", Answering(DialogResult.OK, () => controller.Connect("", Protocol.FTP))), "FTP=\\S+").Value;
                 Assert.True(controller.Connector.InitSmsSent);
@@ -112,15 +118,15 @@ namespace Obmelor.Tests
                 {
                     Run(controller, () => WaitFor(() => model.Connected && !model.OperationInProgress));
                     Assert.Equal("SOLO KC", model.Name);
-                    Assert.Equal("15", model.Configuration.Data.First(x => x.Name == "MIC").Value);
+                    Assert.Equal("15", Mic(model).Value);
                     Assert.Equal(Resources.FromDevice, model.ConfigurationSource);
 
-                    model.Configuration.Data.First(x => x.Name == "MIC").Value = "22";
+                    Mic(model).Value = "22";
                     Run(controller, controller.SendConfiguration);
                     Assert.Contains("\"MIC\": \"22\"", File.ReadAllText(stateFile));
-                    model.Configuration.Data.First(x => x.Name == "MIC").Value = "1";
+                    Mic(model).Value = "1";
                     Run(controller, () => controller.ReadConfiguration(false));
-                    Assert.Equal("22", model.Configuration.Data.First(x => x.Name == "MIC").Value);
+                    Assert.Equal("22", Mic(model).Value);
                     Assert.Subset(new HashSet<string>(states), new HashSet<string> { Resources.WaitingForDeviceConnection,
                         Resources.ReceivingDataFromDevice, Resources.SendingAndStoringDataOnDevice, Resources.VerifyingAllDeviceParameters });
                     controller.Disconnect();

@@ -43,11 +43,15 @@ namespace Obmelor.Tests
         }
 
         /// <summary>
-        /// A line for the stand-in's control FIFO, e.g. "code 1234"
+        /// A line for the stand-in's control FIFO, e.g. "code 1234" (opened without appending: a
+        /// FIFO can't seek to its end)
         /// </summary>
         public void Control(string line)
         {
-            File.AppendAllText(Keypad, line + "\n");
+            using (var writer = new StreamWriter(new FileStream(Keypad, FileMode.Open, FileAccess.Write)))
+            {
+                writer.Write(line + "\n");
+            }
         }
 
         public void Dispose()

@@ -4,7 +4,6 @@ using System.Linq;
 using ApplicationUpdater.UI.MessageBoxEx;
 using Obmelor;
 using Obmelor.Utilities;
-using Obmelor.Utilities.XmlReader;
 using Obmelor.SYLATO;
 using Obmelor.SOLO;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Obmelor.IO;
 using Obmelor.SYLATO;
-using Obmelor.SYLATO.Enums;
 using Obmelor.Properties;
 using Obmelor.SOLO;
 using Obmelor.Utilities;

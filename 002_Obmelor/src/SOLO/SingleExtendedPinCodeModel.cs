@@ -234,14 +234,8 @@ namespace Obmelor.SOLO
                 FlagsHelper.Unset(ref value, flag);
             }
             outRes = (int)value;
-            // Written as upper-case hex padded to at least two digits, e.g. 5 becomes "05" and
-            // 0x1A stays "1A".
-            string strModuleFlag = outRes.ToString("X");
-            if (outRes <= 0x0F)
-            {
-                strModuleFlag = strModuleFlag.Insert(0, "0");
-            }
-            _data.ModuleFlag = strModuleFlag;
+            // Written as one upper-case hex digit, the form the entry's parser reads back.
+            _data.ModuleFlag = outRes.ToString("X");
         }
 
         #endregion Auxiliary methods

@@ -276,13 +276,15 @@ namespace Obmelor.SOLO
         }
 
         /// <summary>
-        /// Only a click that checks a box is tested. The dirty-state handler has already committed
-        /// that click, so CheckedOutputsCount already includes the new check, and a count above
+        /// Only a click that checks a box is tested. The box has toggled before the content click
+        /// is raised (under Mono not yet at mouse up, and without the dirty state), and EndEdit
+        /// commits it, so CheckedOutputsCount already includes the new check, and a count above
         /// MaxAllowedOutputs means this click broke the limit. Writing false through the cell
         /// pushes the uncheck back into the model.
         /// </summary>
-        private void dataGridViewClip_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        private void dataGridViewClip_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            dataGridViewClip.EndEdit();
             if (e.RowIndex > -1 && e.ColumnIndex > -1 &&
                 dataGridViewClip.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn &&
                 Convert.ToBoolean(dataGridViewClip.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue) &&
@@ -444,7 +446,7 @@ namespace Obmelor.SOLO
             this.dataGridViewClip.ShowEditingIcon = false;
             this.dataGridViewClip.ShowRowErrors = false;
             this.dataGridViewClip.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewClip_CellBeginEdit);
-            this.dataGridViewClip.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewClip_CellMouseUp);
+            this.dataGridViewClip.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewClip_CellContentClick);
             this.dataGridViewClip.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridViewClip_CellPainting);
             this.dataGridViewClip.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridViewClip_CurrentCellDirtyStateChanged);
             this.dataGridViewClip.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridViewClip_DataBindingComplete);
@@ -754,9 +756,9 @@ namespace Obmelor.SOLO
                 value = value.Replace(moduleValue, "");
             }
             _data.ValuesArray[ValueIndex] = value;
-            // By the INotifyPropertyChanged convention an empty property name marks every property
-            // as changed, so this row's other cells and its CheckedOutputs column refresh as well.
-            OnPropertyChanged("");
+            // Named like the main-unit outputs: an empty name would make the list reset the grid
+            // while it commits this very cell, and that commits the cell again without end.
+            OnPropertyChanged("Output" + moduleValue.Substring(1));
         }
 
         /// <summary>

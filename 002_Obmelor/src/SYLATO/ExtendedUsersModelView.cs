@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Obmelor.SYLATO.Converter;
 using Obmelor.Utilities;
 
@@ -171,7 +172,7 @@ namespace Obmelor.SYLATO
         /// <summary>
         /// The flags are written as one hexadecimal digit
         /// </summary>
-        private void SetFlag(ModuleFlags flag, bool set)
+        private void SetFlag(ModuleFlags flag, bool set, [CallerMemberName] string property = "")
         {
             var flags = (ModuleFlags)int.Parse(_data.ModuleFlag, System.Globalization.NumberStyles.HexNumber);
             if (set)
@@ -183,7 +184,7 @@ namespace Obmelor.SYLATO
                 FlagsHelper.Unset(ref flags, flag);
             }
             _data.ModuleFlag = ((int)flags).ToString("X");
-            OnPropertyChanged("");
+            OnPropertyChanged(property);
         }
     }
 }

@@ -214,13 +214,13 @@ namespace Obmelor.SYLATO
 
         private void ExtendedUsersView_Paint(object sender, PaintEventArgs e)
         {
-            // Paint runs often; the flag makes the remote-mode notice appear once per view
-            // instance.
+            // Paint runs often, also while the notice is open, so the flag is set before it is
+            // shown: the remote-mode notice appears once per view instance.
             if (_mainController.RemoteModeEnabled && !_confirmed)
             {
+                _confirmed = true;
                 MessageBox.Show(Obmelor.Properties.Resources.RemoteUsersWelcomeMessage, Obmelor.Properties.Resources.UsersLimit
                         , MessageBoxButtons.OK, MessageBoxIcon.Information);
-                _confirmed = true;
             }
         }
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace Obmelor.SYLATO
+namespace Obmelor.SYLATO.Converter
 {
     /// <summary>
     /// Flags of a caller-ID or PIN code entry, stored in the entry as one hexadecimal digit (0-7)

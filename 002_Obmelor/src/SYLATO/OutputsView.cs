@@ -103,6 +103,7 @@ namespace Obmelor.SYLATO
 
             // The combo boxes get their item list before the binding source is pointed at mv,
             // which their SelectedItem bindings read.
+            comboBoxCallerIDActivatesOutput.DataSource = mv.CommonOutputModes;
             comboBoxGsmNetworkError.DataSource = mv.CommonOutputModes;
             comboBoxUnauthorisedCall.DataSource = mv.CommonOutputModes;
             comboBoxInput1Activates.DataSource = mv.CommonOutputModes;
