@@ -6,13 +6,13 @@ namespace Obmelor.Properties
     {
         public Settings()
         {
-            // Every value is read before a save, so values not used since the start are written
-            // as they are and not as empty text.
+            // Every value is set again before a save, so values not changed since the start are
+            // written as they are and not as empty text.
             SettingsSaving += (sender, e) =>
             {
                 foreach (SettingsProperty property in Properties)
                 {
-                    object value = this[property.Name];
+                    this[property.Name] = this[property.Name];
                 }
             };
         }
