@@ -95,13 +95,18 @@ namespace Obmelor.Tests
         }
 
         [Fact]
-        public void FactoryDefaults_ClearTheDevice()
+        public void SmsCounterResetAndFactoryDefaults_ReachTheDevice()
         {
-            using (new DeviceStandIn())
+            string state = System.IO.Path.GetTempFileName();
+            System.IO.File.Delete(state);
+            using (new DeviceStandIn("--state " + state))
             {
                 MainController controller;
                 using (Connected(out controller))
                 {
+                    Run(controller, controller.ResetSMSCounter);
+                    Assert.Contains("\"SMSC\": \"0\"", System.IO.File.ReadAllText(state));
+
                     Run(controller, controller.ClearDeviceSD);
                     Run(controller, () => controller.ReadConfiguration(false));
 
