@@ -6,104 +6,45 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows.Forms;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO
 {
-    public partial class InputsView : UserControl, IConfigurationControl
+    public class InputsView : EntriesGridView
     {
-        #region Private fields
         /// <summary>
         /// The device itself has two inputs; an extension module adds more, up to four in all.
         /// </summary>
         private const int BaseInputs = 2;
         private const int MaximumInputs = 4;
 
-        private ConfigurationPresenter _presenter;
-        private InputsModelView _mv;
-        private int _inputs;
-        private List<BindingSource> _bindings = new List<BindingSource>();
-        #endregion
+        private readonly int _inputs;
 
-        #region Properties
-        public string TabName
+        public override string TabName
         {
             get { return Resources.Inputs; }
         }
 
-        public IList<BindingSource> Bindings
-        {
-            get { return _bindings.AsReadOnly(); }
-        }
-        #endregion
-
-        #region Constructors
         /// <summary>
         /// extensionInputs are the inputs of an extension module, numbered after the device's own.
         /// showTimeDelay shows the delay column; without it the delay read from the device is kept
         /// (a new input sends 1).
         /// </summary>
         public InputsView(DeviceConfiguration model, int extensionInputs, bool showTimeDelay)
+            : base(Resources.InputNumber, "Value", InputsModelView.InputModes, Resources.InputMode, "NumberValue", Resources.InputTimeDelay)
         {
-            InitializeComponent();
-
-            _bindings.Add(inputsBindingSource);
-
             _inputs = Math.Min(BaseInputs + extensionInputs, MaximumInputs);
-            modeDataGridViewComboBoxColumn.DataSource = InputsModelView.InputModes;
-            numberValueDataGridViewTextBoxColumn.Visible = showTimeDelay;
-
-            _presenter = new ConfigurationPresenter(model, this);
-
-            SetControlsText();
+            valueColumn.Visible = showTimeDelay;
+            new ConfigurationPresenter(model, this);
         }
-        #endregion
 
-        #region Private methods
-        private void SetControlsText()
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
         {
-            nameDataGridViewTextBoxColumn.HeaderText = Resources.InputNumber;
-            modeDataGridViewComboBoxColumn.HeaderText = Resources.InputMode;
-            numberValueDataGridViewTextBoxColumn.HeaderText = Resources.InputTimeDelay;
+            var mv = new InputsModelView(model, _inputs);
+            entriesBindingSource.DataSource = mv.Inputs;
+            return mv;
         }
-        #endregion
-
-        #region IConfigurationControl Members
-
-        public void RefreshView()
-        {
-            if (InvokeRequired)
-            {
-                Invoke(new MethodInvoker(RefreshView));
-                return;
-            }
-            inputsBindingSource.ResetBindings(false);
-            Refresh();
-        }
-
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
-        {
-            _mv = new InputsModelView(model, _inputs);
-            inputsBindingSource.DataSource = _mv.Inputs;
-            return _mv;
-        }
-
-        #endregion
-
-        #region EventHandlers
-
-        /// <summary>
-        /// A mode the list doesn't know (e.g. from another firmware) leaves the cell empty instead
-        /// of raising the grid's error dialog.
-        /// </summary>
-        private void dataGridViewInputs_DataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            e.ThrowException = false;
-        }
-
-        #endregion
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Windows.Forms;
 using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
@@ -15,90 +14,35 @@ using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
-    public partial class OutputsView : UserControl, IConfigurationControl
+    public class OutputsView : EntriesGridView
     {
-        #region Private fields
-        private ConfigurationPresenter _presenter;
         private OutputsModelView _mv;
-        private int _outputs;
-        private List<BindingSource> _bindings = new List<BindingSource>();
-        #endregion
+        private readonly int _outputs;
 
-        #region Properties
-        public string TabName
+        public override string TabName
         {
             get { return Resources.Outputs; }
         }
 
-        public IList<BindingSource> Bindings
-        {
-            get { return _bindings.AsReadOnly(); }
-        }
-        #endregion
-
-        #region Constructors
         /// <summary>
         /// outputs is the number of outputs, numbered from 1.
         /// </summary>
         public OutputsView(DeviceConfiguration model, int outputs)
+            : base(Resources.OutputNumber, "NameSuffix", OutputsModelView.OutputModes, Resources.OutputMode, "Value", Resources.TimeDelay)
         {
-            InitializeComponent();
-
-            _bindings.Add(outputsBindingSource);
-
             _outputs = outputs;
-            modeDataGridViewComboBoxColumn.DataSource = OutputsModelView.OutputModes;
-
-            _presenter = new ConfigurationPresenter(model, this);
-
-            SetControlsText();
+            new ConfigurationPresenter(model, this);
             if (MainController.Instance.RemoteModeEnabled)
             {
                 RemoteButtonsAppereance.RemoteWindow(this, buttonRemoteRead_Click, buttonRemoteSend_Click);
             }
         }
-        #endregion
 
-        #region Private methods
-        private void SetControlsText()
-        {
-            nameDataGridViewTextBoxColumn.HeaderText = Resources.OutputNumber;
-            modeDataGridViewComboBoxColumn.HeaderText = Resources.OutputMode;
-            valueDataGridViewTextBoxColumn.HeaderText = Resources.TimeDelay;
-        }
-        #endregion
-
-        #region IConfigurationControl Members
-
-        public void RefreshView()
-        {
-            if (InvokeRequired)
-            {
-                Invoke(new MethodInvoker(RefreshView));
-                return;
-            }
-            outputsBindingSource.ResetBindings(false);
-            Refresh();
-        }
-
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
         {
             _mv = new OutputsModelView(model, _outputs);
-            outputsBindingSource.DataSource = _mv.Outputs;
+            entriesBindingSource.DataSource = _mv.Outputs;
             return _mv;
-        }
-
-        #endregion
-
-        #region EventHandlers
-
-        /// <summary>
-        /// A mode the list doesn't know leaves the cell empty instead of raising the grid's error
-        /// dialog.
-        /// </summary>
-        private void dataGridViewOutputs_DataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            e.ThrowException = false;
         }
 
         private void buttonRemoteRead_Click(object sender, EventArgs e)
@@ -116,8 +60,6 @@ namespace Obmelor.SOLO
                 MainController.Instance.SendConfiguration(_mv.Outputs.Select(x => x.Name).ToList(), false);
             }
         }
-
-        #endregion
     }
 
     /// <summary>
