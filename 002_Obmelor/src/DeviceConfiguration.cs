@@ -16,6 +16,7 @@ namespace Obmelor
         public const string SOLO_KC = "SOLO KC";
         public const string SYLATO = "SYLATO";
         public const string ZEUS = "ZEUS";
+        public const string BRILELIN_LCD = "BRILELIN-LCD";
 
         /// <summary>
         /// True while the program talks to a remote device (SMS or FTP); parsers then keep the

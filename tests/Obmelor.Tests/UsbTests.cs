@@ -168,5 +168,28 @@ namespace Obmelor.Tests
                 }
             }
         }
+
+        [Fact]
+        public void LcdKeypadType_ReadPromptAlsoReadsTheLcdRegisters()
+        {
+            using (new DeviceStandIn("--name BRILELIN-LCD"))
+            {
+                Settings.Default.Protocol = (int)Protocol.USB;
+                using (var window = new MainWindow())
+                {
+                    window.Show();
+                    var controller = (MainController)MainController.Instance;
+                    Find<ComboBox>(window, "comboBoxDeviceType").SelectedItem = DeviceConfiguration.BRILELIN_LCD;
+                    Run(controller, () =>
+                    {
+                        controller.Connect("COM7", Protocol.USB);
+                        WaitFor(() => controller.Model.Connected && controller.Model.ConfigResponse != null);
+                    });
+
+                    // The display firmware comes only in the answer to NAME=RD;
+                    Assert.Equal("2.1", controller.Model.Configuration.Data.OfType<LcdInfoData>().Single().FwRevision);
+                }
+            }
+        }
     }
 }

@@ -16,9 +16,9 @@ namespace Obmelor.SOLO
     {
         #region Private fields
         /// <summary>
-        /// This keypad type has an LCD, so the groups carry a display name.
+        /// True on the keypad type with an LCD: the groups carry a display name.
         /// </summary>
-        private const bool LcdSupport = true;
+        private bool LcdSupport { get; }
 
         private IntercomKeypadPresenter _presenter;
         private IntercomModelViewKeypad _mv;
@@ -52,6 +52,7 @@ namespace Obmelor.SOLO
             _bindings.Add(lcdSettingsBindingSource);
 
             _groups = groups;
+            LcdSupport = model.TypeName == DeviceConfiguration.BRILELIN_LCD;
 
             _presenter = new IntercomKeypadPresenter(model, MainController.Instance, this);
 
