@@ -1,7 +1,4 @@
-using System;
-using System.Drawing;
 using System.Windows.Forms;
-using Obmelor.Properties;
 
 namespace Obmelor
 {
@@ -148,24 +145,6 @@ namespace Obmelor
         public static void RemoteWindow(TableLayoutPanel table)
         {
             table.ColumnStyles[2].Width = 200;
-        }
-    }
-    /// <summary>
-    /// For a tab without a column of its own for the remote buttons: in remote mode a column at its
-    /// right side with the Read and Send buttons (named buttonRemoteRead and buttonRemoteSend)
-    /// </summary>
-    public struct RemoteButtonsAppereance
-    {
-        public static void RemoteWindow(UserControl view, EventHandler read, EventHandler send)
-        {
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Right, Width = 150, FlowDirection = FlowDirection.TopDown, Padding = new Padding(4) };
-            foreach (var button in new[] { Tuple.Create("buttonRemoteRead", Resources.ReadConfiguration, read), Tuple.Create("buttonRemoteSend", Resources.SendConfiguration, send) })
-            {
-                var control = new Button { Name = button.Item1, Text = button.Item2, Size = new Size(140, 30) };
-                control.Click += button.Item3;
-                panel.Controls.Add(control);
-            }
-            view.Controls.Add(panel);
         }
     }
 }

@@ -130,6 +130,27 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void IntercomTabRemoteReadAndSend_TakesTheRemoteLevelsAndStoresTheEditedOne()
+        {
+            Remote((controller, window, state) =>
+            {
+                var intercom = Tab<SOLO.IntercomView>(controller);
+                Action<string> click = name => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Field<Button>(intercom, name), new object[] { EventArgs.Empty });
+                controller.Model.Configuration.Data.First(x => x.Name == "MIC").Value = "30";
+                Run(controller, () => click("buttonRemoteRead"));
+                Assert.Equal("15", Value(controller, "MIC"));
+
+                controller.Model.Configuration.Data.First(x => x.Name == "SPK").Value = "12";
+                Run(controller, () => click("buttonRemoteSend"));
+
+                string stored = File.ReadAllText(state);
+                Assert.Contains("\"SPK\": \"12\"", stored);
+                Assert.Contains("\"MIC\": \"15\"", stored);
+            });
+        }
+
+        [Fact]
         public void ReadRemoteLog_ShowsTheCountThenTheEventsFromSeveralMessages()
         {
             Remote((controller, window, state) =>

@@ -6,6 +6,10 @@ namespace Obmelor.SOLO
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.Panel panelRemote;
+        private System.Windows.Forms.Button buttonRemoteRead;
+        private System.Windows.Forms.Button buttonRemoteSend;
         private System.Windows.Forms.DataGridView dataGridViewAdministrators;
         private System.Windows.Forms.DataGridViewTextBoxColumn numberDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn administratorNumberDataGridViewTextBoxColumn;
@@ -46,6 +50,10 @@ namespace Obmelor.SOLO
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.panelRemote = new System.Windows.Forms.Panel();
+            this.buttonRemoteRead = new System.Windows.Forms.Button();
+            this.buttonRemoteSend = new System.Windows.Forms.Button();
             this.dataGridViewAdministrators = new System.Windows.Forms.DataGridView();
             this.numberDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.administratorNumberDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -59,9 +67,52 @@ namespace Obmelor.SOLO
             this.fullLogDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.pinCodeNotificationDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.administratorsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.tableLayoutPanel1.SuspendLayout();
+            this.panelRemote.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAdministrators)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.administratorsBindingSource)).BeginInit();
             this.SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 2;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 0F));
+            this.tableLayoutPanel1.Controls.Add(this.dataGridViewAdministrators, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.panelRemote, 1, 0);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 1;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(880, 480);
+            this.tableLayoutPanel1.TabIndex = 0;
+            // 
+            // panelRemote
+            // 
+            this.panelRemote.Controls.Add(this.buttonRemoteRead);
+            this.panelRemote.Controls.Add(this.buttonRemoteSend);
+            this.panelRemote.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelRemote.Name = "panelRemote";
+            this.panelRemote.TabIndex = 1;
+            // 
+            // buttonRemoteRead
+            // 
+            this.buttonRemoteRead.Location = new System.Drawing.Point(5, 20);
+            this.buttonRemoteRead.Name = "buttonRemoteRead";
+            this.buttonRemoteRead.Size = new System.Drawing.Size(140, 30);
+            this.buttonRemoteRead.TabIndex = 0;
+            this.buttonRemoteRead.UseVisualStyleBackColor = true;
+            this.buttonRemoteRead.Click += new System.EventHandler(this.buttonRemoteRead_Click);
+            // 
+            // buttonRemoteSend
+            // 
+            this.buttonRemoteSend.Location = new System.Drawing.Point(5, 56);
+            this.buttonRemoteSend.Name = "buttonRemoteSend";
+            this.buttonRemoteSend.Size = new System.Drawing.Size(140, 30);
+            this.buttonRemoteSend.TabIndex = 1;
+            this.buttonRemoteSend.UseVisualStyleBackColor = true;
+            this.buttonRemoteSend.Click += new System.EventHandler(this.buttonRemoteSend_Click);
             // 
             // dataGridViewAdministrators
             // 
@@ -179,9 +230,11 @@ namespace Obmelor.SOLO
             // AdministrationView
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.dataGridViewAdministrators);
+            this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "AdministrationView";
             this.Size = new System.Drawing.Size(880, 480);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.panelRemote.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAdministrators)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.administratorsBindingSource)).EndInit();
             this.ResumeLayout(false);

@@ -57,7 +57,11 @@ namespace Obmelor.SOLO
             SetControlsText();
             if (MainController.Instance.RemoteModeEnabled)
             {
-                RemoteButtonsAppereance.RemoteWindow(this, buttonRemoteRead_Click, buttonRemoteSend_Click);
+                AdministrationAppereance.RemoteWindow(tableLayoutPanel1);
+            }
+            else
+            {
+                AdministrationAppereance.LocalWindow(tableLayoutPanel1);
             }
         }
         #endregion
@@ -70,6 +74,8 @@ namespace Obmelor.SOLO
             activityInput1DataGridViewCheckBoxColumn.HeaderText = Resources.Input1;
             activityInput2DataGridViewCheckBoxColumn.HeaderText = Resources.Input2;
             pinCodeNotificationDataGridViewCheckBoxColumn.HeaderText = Resources.AdminNotification;
+            buttonRemoteRead.Text = Resources.ReadConfiguration;
+            buttonRemoteSend.Text = Resources.SendConfiguration;
         }
         #endregion
 

@@ -1,18 +1,21 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Obmelor.Properties;
 using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO
 {
     /// <summary>
     /// A tab with one grid row for each numbered entry: its name, its mode (picked from a list)
-    /// and a number
+    /// and a number; at its right side the remote-only column with the tab's Read and Send buttons
     /// </summary>
     public abstract class EntriesGridView : UserControl, IConfigurationControl
     {
         protected readonly BindingSource entriesBindingSource = new BindingSource();
         protected readonly DataGridViewTextBoxColumn valueColumn;
+        protected readonly TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
         private readonly List<BindingSource> _bindings = new List<BindingSource>();
 
         protected EntriesGridView(string nameHeader, string modeProperty, IList<SimpleConfigurationData> modes, string modeHeader,
@@ -40,7 +43,17 @@ namespace Obmelor.SOLO
             // A mode the list doesn't know (e.g. from another firmware) leaves the cell empty
             // instead of raising the grid's error dialog.
             grid.DataError += (sender, e) => e.ThrowException = false;
-            Controls.Add(grid);
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 0F));
+            table.Controls.Add(grid, 0, 0);
+            var remote = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+            var read = new Button { Name = "buttonRemoteRead", Text = Resources.ReadConfiguration, Size = new Size(140, 30) };
+            read.Click += buttonRemoteRead_Click;
+            var send = new Button { Name = "buttonRemoteSend", Text = Resources.SendConfiguration, Size = new Size(140, 30) };
+            send.Click += buttonRemoteSend_Click;
+            remote.Controls.AddRange(new Control[] { read, send });
+            table.Controls.Add(remote, 1, 0);
+            Controls.Add(table);
             Size = new Size(880, 480);
             _bindings.Add(entriesBindingSource);
         }
@@ -53,6 +66,10 @@ namespace Obmelor.SOLO
         }
 
         public abstract ConfigurationModelView CreateModelView(IList<ConfigurationData> model);
+
+        protected abstract void buttonRemoteRead_Click(object sender, EventArgs e);
+
+        protected abstract void buttonRemoteSend_Click(object sender, EventArgs e);
 
         public void RefreshView()
         {

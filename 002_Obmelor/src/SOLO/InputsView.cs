@@ -6,8 +6,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
+using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
@@ -20,6 +23,7 @@ namespace Obmelor.SOLO
         private const int MaximumInputs = 4;
 
         private readonly int _inputs;
+        private InputsModelView _mv;
 
         public override string TabName
         {
@@ -37,13 +41,37 @@ namespace Obmelor.SOLO
             _inputs = Math.Min(BaseInputs + extensionInputs, MaximumInputs);
             valueColumn.Visible = showTimeDelay;
             new ConfigurationPresenter(model, this);
+            if (MainController.Instance.RemoteModeEnabled)
+            {
+                InputsAppereance.RemoteWindow(table, table.ColumnCount - 1);
+            }
+            else
+            {
+                InputsAppereance.LocalWindow(table, table.ColumnCount - 1);
+            }
         }
 
         public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
         {
-            var mv = new InputsModelView(model, _inputs);
-            entriesBindingSource.DataSource = mv.Inputs;
-            return mv;
+            _mv = new InputsModelView(model, _inputs);
+            entriesBindingSource.DataSource = _mv.Inputs;
+            return _mv;
+        }
+
+        protected override void buttonRemoteRead_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteRead())
+            {
+                MainController.Instance.ReadConfiguration(new SmsReadOperation("", ";PIN;", "IN1"));
+            }
+        }
+
+        protected override void buttonRemoteSend_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteSend())
+            {
+                MainController.Instance.SendConfiguration(_mv.Inputs.Select(x => x.Name).ToList(), false);
+            }
         }
     }
 

@@ -40,6 +40,9 @@ namespace Obmelor.SOLO
         private System.Windows.Forms.BindingSource lcdSettingsBindingSource;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
+        private System.Windows.Forms.Panel panelRemote;
+        private System.Windows.Forms.Button buttonRemoteRead;
+        private System.Windows.Forms.Button buttonRemoteSend;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -101,12 +104,16 @@ namespace Obmelor.SOLO
             this.lcdSettingsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.panelRemote = new System.Windows.Forms.Panel();
+            this.buttonRemoteRead = new System.Windows.Forms.Button();
+            this.buttonRemoteSend = new System.Windows.Forms.Button();
             this.tableLayoutPanel1.SuspendLayout();
             this.groupBoxSound.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericMicrophone)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericSpeaker)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericLineOpenTime)).BeginInit();
             this.panelButtons.SuspendLayout();
+            this.panelRemote.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGroups)).BeginInit();
             this.groupBoxLcd.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericBacklight)).BeginInit();
@@ -118,13 +125,15 @@ namespace Obmelor.SOLO
             // 
             // tableLayoutPanel1
             // 
-            this.tableLayoutPanel1.ColumnCount = 2;
+            this.tableLayoutPanel1.ColumnCount = 3;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 280F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel1.Controls.Add(this.groupBoxSound, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.panelButtons, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.dataGridViewGroups, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.groupBoxLcd, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.panelRemote, 2, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -257,6 +266,33 @@ namespace Obmelor.SOLO
             this.buttonExport.Text = "Export";
             this.buttonExport.UseVisualStyleBackColor = true;
             this.buttonExport.Click += new System.EventHandler(this.buttonExport_Click);
+            // 
+            // panelRemote
+            // 
+            this.panelRemote.Controls.Add(this.buttonRemoteRead);
+            this.panelRemote.Controls.Add(this.buttonRemoteSend);
+            this.panelRemote.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelRemote.Name = "panelRemote";
+            this.tableLayoutPanel1.SetRowSpan(this.panelRemote, 2);
+            this.panelRemote.TabIndex = 4;
+            // 
+            // buttonRemoteRead
+            // 
+            this.buttonRemoteRead.Location = new System.Drawing.Point(5, 20);
+            this.buttonRemoteRead.Name = "buttonRemoteRead";
+            this.buttonRemoteRead.Size = new System.Drawing.Size(140, 30);
+            this.buttonRemoteRead.TabIndex = 0;
+            this.buttonRemoteRead.UseVisualStyleBackColor = true;
+            this.buttonRemoteRead.Click += new System.EventHandler(this.buttonRemoteRead_Click);
+            // 
+            // buttonRemoteSend
+            // 
+            this.buttonRemoteSend.Location = new System.Drawing.Point(5, 56);
+            this.buttonRemoteSend.Name = "buttonRemoteSend";
+            this.buttonRemoteSend.Size = new System.Drawing.Size(140, 30);
+            this.buttonRemoteSend.TabIndex = 1;
+            this.buttonRemoteSend.UseVisualStyleBackColor = true;
+            this.buttonRemoteSend.Click += new System.EventHandler(this.buttonRemoteSend_Click);
             // 
             // dataGridViewGroups
             // 
@@ -451,6 +487,7 @@ namespace Obmelor.SOLO
             ((System.ComponentModel.ISupportInitialize)(this.numericSpeaker)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericLineOpenTime)).EndInit();
             this.panelButtons.ResumeLayout(false);
+            this.panelRemote.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGroups)).EndInit();
             this.groupBoxLcd.ResumeLayout(false);
             this.groupBoxLcd.PerformLayout();

@@ -7,8 +7,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
+using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
@@ -56,6 +58,14 @@ namespace Obmelor.SOLO
             _presenter = new IntercomKeypadPresenter(model, MainController.Instance, this);
 
             SetControlsText();
+            if (MainController.Instance.RemoteModeEnabled)
+            {
+                IntercomAppereance.RemoteWindow(tableLayoutPanel1);
+            }
+            else
+            {
+                IntercomAppereance.LocalWindow(tableLayoutPanel1);
+            }
         }
         #endregion
 
@@ -65,6 +75,8 @@ namespace Obmelor.SOLO
             groupBoxSound.Text = Resources.SoundSettings;
             buttonImport.Text = Resources.ImporFromFile;
             buttonExport.Text = Resources.ExportToFile;
+            buttonRemoteRead.Text = Resources.ReadConfiguration;
+            buttonRemoteSend.Text = Resources.SendConfiguration;
             groupNumberDataGridViewTextBoxColumn.HeaderText = Resources.GroupNumber;
             callNumber1DataGridViewTextBoxColumn.HeaderText = Resources.PhoneNumber;
             outputDataGridViewComboBoxColumn.HeaderText = Resources.OutputNumber;
@@ -123,6 +135,22 @@ namespace Obmelor.SOLO
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 _presenter.SaveIntercomGroupsToFile(saveFileDialog.FileName);
+            }
+        }
+
+        private void buttonRemoteRead_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteRead())
+            {
+                MainController.Instance.ReadConfiguration(new SmsReadOperation("", ";PMIC;PSPK;PLOT;PMUT;PBUZ;PKPA;PKPO;PKPN;", "MIC"));
+            }
+        }
+
+        private void buttonRemoteSend_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteSend())
+            {
+                MainController.Instance.SendConfiguration(_mv.GetConfigParameterNames(1, _groups), false);
             }
         }
 

@@ -34,7 +34,11 @@ namespace Obmelor.SOLO
             new ConfigurationPresenter(model, this);
             if (MainController.Instance.RemoteModeEnabled)
             {
-                RemoteButtonsAppereance.RemoteWindow(this, buttonRemoteRead_Click, buttonRemoteSend_Click);
+                OutputsAppereance.RemoteWindow(table);
+            }
+            else
+            {
+                OutputsAppereance.LocalWindow(table);
             }
         }
 
@@ -45,7 +49,7 @@ namespace Obmelor.SOLO
             return _mv;
         }
 
-        private void buttonRemoteRead_Click(object sender, EventArgs e)
+        protected override void buttonRemoteRead_Click(object sender, EventArgs e)
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
@@ -53,7 +57,7 @@ namespace Obmelor.SOLO
             }
         }
 
-        private void buttonRemoteSend_Click(object sender, EventArgs e)
+        protected override void buttonRemoteSend_Click(object sender, EventArgs e)
         {
             if (MessageBoxHelper.ConfirmRemoteSend())
             {
