@@ -158,6 +158,7 @@ namespace Obmelor
             resources.ApplyResources(this.textBoxPhoneNumber, "textBoxPhoneNumber");
             this.textBoxPhoneNumber.Name = "textBoxPhoneNumber";
             this.textBoxPhoneNumber.TextChanged += new System.EventHandler(this.textBoxPhoneNumber_TextChanged);
+            this.textBoxPhoneNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxPhoneNumber_KeyPress);
             // 
             // textBoxUser
             // 

@@ -150,7 +150,9 @@ namespace Obmelor
             DeviceOperationCancel();
             _connector.Close();
             _model.Connected = false;
+            _model.ConfigResponse = null;
             _model.SetDeviceInfo("", false);
+            _model.SetDeviceInfo("", true);
             _view.ChangeConnectivity(true);
         }
 
@@ -162,7 +164,7 @@ namespace Obmelor
 
         public void COMPortsAvailable(bool available)
         {
-            _view.EnableConnectionOptions(available);
+            _view.EnableConnectionOptions(available || _connector is FtpConnector);
         }
 
         public void DeviceTypeChanged(string typeName, string portName, string phoneNumber, bool connected)
@@ -207,6 +209,7 @@ namespace Obmelor
                 {
                     _model.ConfigResponse = response;
                     ApplyConfiguration();
+                    _view.EnableRefreshTimer(true);
                 },
                 () => _view.ErrorMessage = Resources.ReadingOfConfigurationDataFromDeviceFailed);
         }

@@ -350,6 +350,9 @@ namespace Obmelor
             FirstLaunchWindow protocolWindow = new FirstLaunchWindow(true);
             if (protocolWindow.ShowDialog() == DialogResult.OK)
             {
+                _mainController.ExitApplication();
+                _terminalView.FormClosed -= _terminalView_FormClosed;
+                _terminalView.Close();
                 if (ConnectionProtocolChanged != null)
                     ConnectionProtocolChanged();
             }

@@ -80,5 +80,26 @@ namespace Obmelor.Tests
             Settings.Default.Protocol = (int)Protocol.USB;
             Settings.Default.Save();
         }
+
+        [Fact]
+        public void ConnectionProtocolChange_ClosesTheOldWindowsLinkAndDiagnosticsWindow()
+        {
+            using (new DeviceStandIn())
+            {
+                Settings.Default.Protocol = (int)Protocol.USB;
+                var context = new ObmelorContext();
+                WaitFor(() => Find<TerminalView>(context.MainForm, "_terminalView") != null);
+                int terminals = Application.OpenForms.OfType<TerminalView>().Count();
+                var connector = MainController.Instance.Connector;
+                connector.Open("COM7");
+
+                Answering(DialogResult.OK, () => Find<ToolStripMenuItem>(context.MainForm, "connectionProtocolToolStripMenuItem").PerformClick());
+
+                Assert.False(connector.IsOpen);
+                WaitFor(() => Find<TerminalView>(context.MainForm, "_terminalView") != null);
+                Assert.Equal(terminals, Application.OpenForms.OfType<TerminalView>().Count());
+                context.MainForm.Close();
+            }
+        }
     }
 }

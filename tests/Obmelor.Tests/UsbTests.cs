@@ -73,6 +73,31 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void Reconnect_ReadsTheDeviceAgainInsteadOfApplyingTheLastConnectionsAnswer()
+        {
+            using (new DeviceStandIn())
+            {
+                MainController controller;
+                using (Connected(out controller))
+                {
+                    var model = controller.Model;
+                    model.Configuration.Data.First(x => x.Name == "MIC").Value = "22";
+                    Run(controller, controller.SendConfiguration);
+                    controller.Disconnect();
+
+                    Run(controller, () =>
+                    {
+                        controller.Connect("COM7", Protocol.USB);
+                        WaitFor(() => model.Connected && model.ConfigResponse != null);
+                    });
+
+                    Assert.Equal("22", Value(model, "MIC"));
+                    controller.Disconnect();
+                }
+            }
+        }
+
+        [Fact]
         public void SendChangedOnly_SendsOnlyTheEntriesChangedSinceTheRead()
         {
             using (var device = new DeviceStandIn())
