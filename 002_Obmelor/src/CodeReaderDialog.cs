@@ -10,7 +10,8 @@ namespace Obmelor
 {
     /// <summary>
     /// While open, each code entered at the device's keypad (;CODE=n;) goes into the first empty
-    /// entry of the device type's PIN table ("0" is the stored form of no code)
+    /// entry of the device type's PIN table ("0" is the stored form of no code), set as typing it
+    /// into the table sets it
     /// </summary>
     public class CodeReaderDialog : Form
     {
@@ -63,7 +64,7 @@ namespace Obmelor
             ConfigurationData empty = presenter.PinCodes.SelectMany(x => x).FirstOrDefault(x => string.IsNullOrEmpty(x.Value) || x.Value == "0");
             if (empty != null)
             {
-                empty.Value = code;
+                presenter.SetPinCode(empty, code);
                 presenter.RefreshView();
             }
             listBoxCodes.Items.Add(code);

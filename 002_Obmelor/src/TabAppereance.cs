@@ -46,7 +46,7 @@ namespace Obmelor
         public static ComboBox NewChoice(BindingSource source, string property, object items)
         {
             var choice = new ComboBox { BindingContext = new BindingContext(), DataSource = items, DisplayMember = "Description", DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
-            choice.DataBindings.Add("SelectedItem", source, property, true, DataSourceUpdateMode.OnPropertyChanged);
+            choice.DataBindings.Add("SelectedItem", source, property, true);
             return choice;
         }
 

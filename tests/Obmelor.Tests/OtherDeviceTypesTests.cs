@@ -140,6 +140,19 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void ZeusChoices_AreWrittenToTheConfiguration()
+        {
+            using (var window = Open(DeviceConfiguration.ZEUS))
+            {
+                ComboBox choice = All(Tab<ZEUS.AdministrationView>(window)).OfType<ComboBox>().Single();
+                choice.Focus();
+                choice.SelectedIndex = 3;
+                window.ValidateChildren();
+                Assert.Equal("SL=3;", Entry("SL").GetCommand().Command);
+            }
+        }
+
+        [Fact]
         public void ExtendedUsers_ModulesWindowAndColumnCheckBox_ChangeTheClips()
         {
             using (var window = Open(DeviceConfiguration.SYLATO))
@@ -155,6 +168,43 @@ namespace Obmelor.Tests
                 var clips = Field<ExtendedUsersModelView>(view, "_mv").ClipList;
                 Assert.Equal("B2", clips[1].Data.ExtendedModulesAppendix);
                 Assert.All(clips, x => Assert.True(x.NotificationEnabled));
+            }
+        }
+
+        [Fact]
+        public void ExtendedUsers_ARefusedOutputStaysUnticked()
+        {
+            using (var window = Open(DeviceConfiguration.SYLATO))
+            {
+                var view = Tab<ExtendedUsersView>(window);
+                var grid = Field<DataGridView>(view, "dataGridViewClip");
+                ExtendedUserClipModel clip = Field<ExtendedUsersModelView>(view, "_mv").ClipList[0];
+                clip.Data.ExtendedModulesAppendix = "A1A2A3";
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(4, 0, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                string[] refused = Answering(DialogResult.OK, () => { Raise(grid, "OnMouseDown", click); Raise(grid, "OnMouseUp", click); Raise(grid, "OnMouseClick", click); });
+                grid.CurrentCell = grid[1, 0];
+                Assert.Single(refused);
+                Assert.Equal("1", clip.Data.BaseModuleAppendix);
+            }
+        }
+
+        [Fact]
+        public void ExtendedModulesWindow_RefusesAFurtherOutput()
+        {
+            using (var window = Open(DeviceConfiguration.SYLATO))
+            {
+                var view = Tab<ExtendedUsersView>(window);
+                ExtendedUserClipModel clip = Field<ExtendedUsersModelView>(view, "_mv").ClipList[1];
+                clip.Data.ExtendedModulesAppendix = "A1A2A3";
+                string[] refused = null;
+                WithDialog<ExtendedModulesWindow>(() => Raise(Field<DataGridView>(view, "dataGridViewClip"), "OnCellContentClick", new DataGridViewCellEventArgs(8, 1)), modules =>
+                {
+                    refused = Answering(DialogResult.OK, () => modules.Controls.OfType<CheckedListBox>().Single().SetItemChecked(5, true));
+                    modules.DialogResult = DialogResult.OK;
+                });
+                Assert.Contains(refused, x => x.StartsWith(":"));
+                Assert.Equal("A1A2A3", clip.Data.ExtendedModulesAppendix);
             }
         }
 
@@ -246,6 +296,23 @@ namespace Obmelor.Tests
                     Application.OpenForms.OfType<CodeReaderDialog>().Single().Close();
                     Assert.Equal("4455", Controller.Model.Configuration.CodeReaderPresenter.PinCodes[0].First().Value);
                     Assert.True(Find<System.Windows.Forms.Timer>(window, "timerReadDeviceInfo").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void CodeReader_EnablesACodeAsTheTableDoes()
+        {
+            using (var device = new DeviceStandIn())
+            {
+                using (var window = Connected(DeviceConfiguration.SYLATO))
+                {
+                    var pins = Field<ExtendedPincodesModelView>(Tab<ExtendedPinCodesView>(window), "_mv").PinCodes;
+                    Find<ToolStripMenuItem>(window, "pINCodeReaderToolStripMenuItem").PerformClick();
+                    device.Control("code 4321");
+                    WaitFor(() => pins.Any(x => x.PinCode == "4321"));
+                    Application.OpenForms.OfType<CodeReaderDialog>().Single().Close();
+                    Assert.True(pins.Single(x => x.PinCode == "4321").CodeEnabled);
                 }
             }
         }

@@ -90,5 +90,13 @@ namespace Obmelor.SOLO
             List<SingleExtendedPinCodeModel> tmpList = _mv.PinCodes.ToList();
             ExcelUtils.CreateExtendedPinCodesTemplate(fileName).SaveParametersToFile(tmpList.Select(x => x.Data));
         }
+
+        /// <summary>
+        /// Sets the code of the entry through its row, as typing it into the table does
+        /// </summary>
+        public void SetPinCode(ConfigurationData entry, string code)
+        {
+            _mv.PinCodes.First(x => x.Data == entry).PinCode = code;
+        }
     }
 }

@@ -130,5 +130,13 @@ namespace Obmelor.SOLO
                 return codes;
             }
         }
+
+        /// <summary>
+        /// Sets the code of the entry through its row, as typing it into the table does
+        /// </summary>
+        public void SetPinCode(ConfigurationData entry, string code)
+        {
+            _mv.Output1Pins.Concat(_mv.Output2Pins ?? Enumerable.Empty<SinglePinCodeModel>()).First(x => x.DataCfg == entry).PinCode = code;
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace Obmelor.SYLATO
             {
                 _outputs.Items.Add(output, _data.ExtendedModulesAppendix.Contains(output));
             }
+            _outputs.ItemCheck += outputs_ItemCheck;
             var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             Controls.Add(_outputs);
             Controls.Add(ok);
@@ -29,6 +30,19 @@ namespace Obmelor.SYLATO
             Text = _data.Name + " - " + Resources.ExternalModules;
             ClientSize = new Size(240, 300);
             StartPosition = FormStartPosition.CenterParent;
+        }
+
+        /// <summary>
+        /// A further output is refused, as in the users grid, once the outputs and the checked
+        /// module outputs fill seven characters
+        /// </summary>
+        private void outputs_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (e.NewValue == CheckState.Checked && _data.BaseModuleAppendix.Length + string.Concat(_outputs.CheckedItems.Cast<string>()).Length >= 7)
+            {
+                e.NewValue = CheckState.Unchecked;
+                MessageBox.Show(Resources.MaxAllowedOutputs);
+            }
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -188,7 +188,7 @@ namespace Obmelor.SYLATO
             this.dataGridViewClip.Name = "dataGridViewClip";
             this.dataGridViewClip.RowHeadersVisible = false;
             this.dataGridViewClip.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewClip_CellContentClick);
-            this.dataGridViewClip.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewClip_CellMouseUp);
+            this.dataGridViewClip.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewClip_CheckBoxContentClick);
             this.dataGridViewClip.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewClip_ColumnHeaderMouseClick);
             // 
             // nameDataGridViewTextBoxColumn

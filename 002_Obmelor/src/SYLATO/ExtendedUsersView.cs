@@ -277,22 +277,22 @@ namespace Obmelor.SYLATO
             }
         }
 
-        private void dataGridViewClip_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        private void dataGridViewClip_CheckBoxContentClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
                 // Column order is fixed by the Designer: 3 and 4 are the output columns, 5
-                // notification, 6 clip enabled, 7 SMS control. EditedFormattedValue holds the
-                // checkbox state before it is committed to the row.
+                // notification, 6 clip enabled, 7 SMS control. At a content click the box has
+                // toggled, and EditedFormattedValue holds its state before it is committed to the row.
                 if (e.ColumnIndex >= 3 && e.ColumnIndex <= 7)
                     if (Convert.ToBoolean(dataGridViewClip.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue) == true)
                     {
-                        // Only the output columns check CanSelect; a refused tick is cleared
-                        // before the message is shown.
+                        // Only the output columns check CanSelect; a refused tick is cancelled
+                        // before the message is shown, so leaving the cell commits nothing.
                         if (e.ColumnIndex == 3 || e.ColumnIndex == 4)
                             if (!_mv.ClipList[e.RowIndex].CanSelect)
                             {
-                                (dataGridViewClip.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell).Value = false;
+                                dataGridViewClip.CancelEdit();
                                 MessageBox.Show(Resources.MaxAllowedOutputs);
                             }
                     }

@@ -23,6 +23,7 @@ namespace Obmelor.SYLATO
         void RefreshView();
         void LoadPinCodeDataFromFile(string fileName);
         void SavePinCodesToFile(string fileName);
+        void SetPinCode(ConfigurationData entry, string code);
     }
 
     /// <summary>
