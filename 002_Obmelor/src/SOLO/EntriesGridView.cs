@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Obmelor.SYLATO;
 
@@ -19,6 +20,10 @@ namespace Obmelor.SOLO
             string valueProperty, string valueHeader)
         {
             valueColumn = new DataGridViewTextBoxColumn { DataPropertyName = valueProperty, HeaderText = valueHeader, FillWeight = 50F, MaxInputLength = 5 };
+            // Mono's combo cell ignores DisplayMember and ValueMember, so the column lists the modes'
+            // descriptions, shows a mode's description and stores its value.
+            var modeColumn = new DataGridViewComboBoxColumn { DataPropertyName = modeProperty, HeaderText = modeHeader };
+            modeColumn.Items.AddRange(modes.Select(x => x.Description).ToArray());
             var grid = new DataGridView
             {
                 AllowUserToAddRows = false,
@@ -34,12 +39,22 @@ namespace Obmelor.SOLO
             grid.Columns.AddRange(new DataGridViewColumn[]
             {
                 new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = nameHeader, FillWeight = 40F, ReadOnly = true },
-                new DataGridViewComboBoxColumn { DataPropertyName = modeProperty, HeaderText = modeHeader, DataSource = modes, DisplayMember = "Description", ValueMember = "Value" },
+                modeColumn,
                 valueColumn
             });
             // A mode the list doesn't know (e.g. from another firmware) leaves the cell empty
             // instead of raising the grid's error dialog.
             grid.DataError += (sender, e) => e.ThrowException = false;
+            grid.CellFormatting += (sender, e) =>
+            {
+                var mode = modes.FirstOrDefault(x => x.Value.Equals(e.Value));
+                if (e.ColumnIndex == modeColumn.Index && mode != null) e.Value = mode.Description;
+            };
+            grid.CellValueChanged += (sender, e) =>
+            {
+                var mode = e.ColumnIndex == modeColumn.Index ? modes.FirstOrDefault(x => x.Description.Equals(grid[e.ColumnIndex, e.RowIndex].Value)) : null;
+                if (mode != null) grid[e.ColumnIndex, e.RowIndex].Value = mode.Value;
+            };
             Controls.Add(grid);
             Size = new Size(880, 480);
             _bindings.Add(entriesBindingSource);

@@ -46,6 +46,7 @@ namespace Obmelor.SOLO
         public IntercomView(DeviceConfiguration model, int groups)
         {
             InitializeComponent();
+            BindingContext = new BindingContext();
 
             _bindings.Add(intercomModelViewBindingSource);
             _bindings.Add(groupsBindingSource);

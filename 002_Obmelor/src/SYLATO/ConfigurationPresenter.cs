@@ -108,8 +108,9 @@ namespace Obmelor.SYLATO
 			// Propagate changes (earlier suspend data request) to the view
 			foreach( var bind in _view.Bindings )
 			{
-				// Resuming makes the bindings read the updated data again.
+				// Resuming does not make Mono's bindings read the updated data again, resetting does.
 				bind.ResumeBinding();
+				bind.ResetBindings( false );
 			}
 
 			// Attempt to refresh the view ala manual

@@ -76,6 +76,8 @@ namespace Obmelor.SYLATO
             _bindings.Add(logModelViewBindingSource);
 
             _presenter = new LogPresenter(model, this);
+            // Mono's ComboBox never tells its SelectedItem binding of a pick, so the pick is written here.
+            comboBoxLogMode.SelectedIndexChanged += (sender, e) => comboBoxLogMode.DataBindings["SelectedItem"].WriteValue();
 
             WindowStyle();
             _mainController.PropertyChanged += MainController_PropertyChanged;
