@@ -14,9 +14,14 @@ The answers to the commands of one batch are sent together, followed by the end 
   INFO;              ;NAME=<name>;FW=<firmware>;FWD=<release date>;IMEI=<15 digits>;
                      TIME=<yy/MM/dd,HH:mm:ss>;STAT=<status>;SIG=<0..31>;   (one line)
   NAME=VALUE;        stores VALUE (any text without ';') under NAME; empty answer.
-                     TN0=<number>; is stored as entry TN0 like any other.
+                     TN0=<number>; is stored as entry TN0 like any other. An input, output or
+                     credit reference holds one entry whatever its mode or currency suffix:
+                     IN1HIGH=3; replaces IN1LOW, OUT2=3; OUT2L and CREFGBP=2; CREFUSD.
   NAME=WR,<reg>,0,<value>;   writes display (LCD) register <reg>.
   PALL;              every entry as ;N1=V1;N2=V2;...; then the LCD records, if any.
+  PPA; PCREF; PCN;   the misc entries the device holds: PPA the parameters LNG, ARST, LCV,
+                     SCV, UDC; PCREF the credit references CREF<currency>, CTIM, CVODA; PCN
+                     the calling codes CC1, CC2, CC3.
   P<prefix>;         the entries whose name starts with <prefix>, e.g. PTN; PCLP; PSL;
   P<prefix>=<from>,<to>;     the entries <prefix><n> for n = from..to that exist, e.g.
                      PCLP=1,20; (only when the value is digits,digits, the name does not end
@@ -64,6 +69,8 @@ DEFAULT_ENTRIES = {
     "LNG": "0", "ARST": "0", "ALC": "1", "LOGI": "1", "SMSC": "3",
 }
 DEFAULT_LCD = {"1": "8", "2": "5"}
+GROUPS = {"PPA": ("LNG", "ARST", "LCV", "SCV", "UDC"), "PCREF": ("CREF", "CTIM", "CVODA"),
+          "PCN": ("CC1", "CC2", "CC3")}
 START_EVENTS = [
     "POWER ON", "GSM REGISTERED", "CALL FROM +38640111222", "OUTPUT 1 ON",
     "OUTPUT 1 OFF", "CODE 1234 ACCEPTED", "SMS FROM +38640333444",
@@ -135,6 +142,9 @@ class Device:
                 return self.records(n for n in names if n in self.entries)
             if not name:
                 return "ERROR"
+            same = re.fullmatch(r"(IN\d+|OUT\d+|CREF)[A-Z]*", name)
+            for n in [n for n in self.entries if same and re.fullmatch(same.group(1) + "[A-Z]*", n)]:
+                del self.entries[n]
             self.entries[name] = value
             self.changed = True
             return ""
@@ -156,6 +166,8 @@ class Device:
         if cmd == "REBOOT":
             self.event("REBOOT")
             return "REBOOT OK"
+        if cmd in GROUPS:
+            return self.records(n for n in self.entries if n.startswith(GROUPS[cmd]))
         if len(cmd) > 1 and cmd[0] == "P":
             return self.records(n for n in self.entries if n.startswith(cmd[1:]))
         return "ERROR"

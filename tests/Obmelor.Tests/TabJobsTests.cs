@@ -123,6 +123,70 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void IntercomMuteBeep_TickedIsStoredInTheEntry()
+        {
+            Settings.Default.Protocol = (int)Protocol.USB;
+            using (var window = new MainWindow())
+            {
+                MainController controller = Start(window);
+
+                Field<CheckBox>(Tab<IntercomView>(controller), "checkBoxMuteBeep").Checked = true;
+
+                Assert.Equal("1", Entry(controller, "BUZ").Value);
+            }
+        }
+
+        [Fact]
+        public void InputModePicked_IsStoredAsItsCodeAndShownByName()
+        {
+            Settings.Default.Protocol = (int)Protocol.USB;
+            using (var window = new MainWindow())
+            {
+                MainController controller = Start(window);
+                var grid = Tab<InputsView>(controller).Controls.OfType<DataGridView>().Single();
+
+                grid[1, 0].Value = Resources.NormalOpenTriggerPositive;
+
+                Assert.Equal("HIGH", Entry(controller, "IN1").Value);
+                Assert.Equal(Resources.NormalOpenTriggerPositive, grid[1, 0].FormattedValue);
+            }
+        }
+
+        [Fact]
+        public void LogModePicked_IsStoredInTheEntry()
+        {
+            Settings.Default.Protocol = (int)Protocol.USB;
+            using (var window = new MainWindow())
+            {
+                MainController controller = Start(window);
+
+                Field<ComboBox>(Tab<LogView>(controller), "comboBoxLogMode").SelectedIndex = 2;
+
+                Assert.Equal("2", Entry(controller, "LOGI").Value);
+            }
+        }
+
+        [Fact]
+        public void Read_ShowsTheDeviceValuesInTheOpenMiscTab()
+        {
+            string state = Path.GetTempFileName();
+            File.WriteAllText(state, "{\"entries\": {\"ARST\": \"12\"}, \"lcd\": {}, \"log\": []}");
+            using (new DeviceStandIn("--state \"" + state + "\""))
+            {
+                Settings.Default.Protocol = (int)Protocol.USB;
+                using (var window = new MainWindow())
+                {
+                    MainController controller = Start(window);
+                    var misc = Tab<MiscViewIceWare>(controller);
+
+                    Run(controller, () => { controller.Connect("COM7", Protocol.USB); WaitFor(() => controller.Model.ConfigResponse != null); });
+
+                    Assert.Equal(12, Field<NumericUpDown>(misc, "numericUpDownAutoGsmReboot").Value);
+                }
+            }
+        }
+
+        [Fact]
         public void PickedProvider_IsSentAndFoundBackAfterARead()
         {
             using (new DeviceStandIn())
