@@ -143,7 +143,7 @@ namespace Obmelor.Tests
             using (var window = new MainWindow())
             {
                 MainController controller = Start(window);
-                var grid = Tab<InputsView>(controller).Controls.OfType<DataGridView>().Single();
+                var grid = Tab<InputsView>(controller).Controls[0].Controls.OfType<DataGridView>().Single();
 
                 grid[1, 0].Value = Resources.NormalOpenTriggerPositive;
 
