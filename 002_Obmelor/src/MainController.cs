@@ -63,7 +63,7 @@ namespace Obmelor
             _connector.DataSent += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, true), null);
             _connector.DataReceived += (s, e) => _ui.Post(x => _view.PrintToTerminal(e.Data, false), null);
 
-            _model = new DeviceModel(_connector, new SoloKcDeviceConfiguration(), new BrilelinLcdDeviceConfiguration(), new SylatoDeviceConfiguration(), new ZeusDeviceConfiguration());
+            _model = new DeviceModel(_connector, new SoloKcDeviceConfiguration(), new SylatoDeviceConfiguration(), new ZeusDeviceConfiguration(), new BrilelinLcdDeviceConfiguration());
             _view.EnableConnectionOptions(_view.ShowModel(_model) || ftp != null);
             _view.ChangeConnectivity(true);
             _savedValues = Values();
