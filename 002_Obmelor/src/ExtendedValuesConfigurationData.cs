@@ -51,12 +51,7 @@ namespace Obmelor
             base.CopyData(configItem);
 
             ExtendedValuesConfigurationData extendedValueData = configItem as ExtendedValuesConfigurationData;
-            // An entry of another type, such as a spreadsheet row, brings only its value and
-            // description.
-            if (extendedValueData == null)
-            {
-                return;
-            }
+            // configItem must be of this type, as its fields are read without a null check.
             BaseModuleAppendix = extendedValueData.BaseModuleAppendix;
             ExtendedModulesAppendix = extendedValueData.ExtendedModulesAppendix;
             ModuleFlag = extendedValueData.ModuleFlag;

@@ -168,29 +168,32 @@ namespace Obmelor.Tests
                 var presenter = Field<ExtendedUsersPresenter>(view, "_presenter");
                 clip.PhoneNumber = "+38640777666";
                 clip.UserName = "Ana";
+                clip.Output2 = clip.SmsPermissionEnabled = true;
+                clip.Data.ExtendedModulesAppendix = "B2";
                 string file = TemporaryXlsx();
                 presenter.SaveUserClipsToFile(file);
                 clip.ResetToDefaultData();
                 Answering(DialogResult.No, () => presenter.LoadUserClipsDataFromFile(file));
-                Assert.Equal(new[] { "+38640777666", "Ana" }, new[] { clip.PhoneNumber, clip.UserName });
+                Assert.Equal(new[] { "CLP3=+38640777666,12B2,6;", "Ana" }, new[] { clip.Data.GetCommand().Command, clip.UserName });
                 File.Delete(file);
             }
         }
 
         [Theory]
-        [InlineData(DeviceConfiguration.SYLATO)]
-        [InlineData(DeviceConfiguration.ZEUS)]
-        public void PinCodes_ExportToXlsxAndImportBack(string deviceType)
+        [InlineData(DeviceConfiguration.SYLATO, "1357,2A1,3")]
+        [InlineData(DeviceConfiguration.ZEUS, "1357,1")]
+        public void PinCodes_ExportToXlsxAndImportBack(string deviceType, string record)
         {
             using (Open(deviceType))
             {
                 ICodeReaderPresenter pins = Controller.Model.Configuration.CodeReaderPresenter;
-                pins.PinCodes.Last().First().Value = "1357";
+                ConfigurationData pin = pins.PinCodes.Last().First();
+                pin.ParseConfigurationData(";" + pin.Name + "=" + record + ";");
                 string file = TemporaryXlsx();
                 pins.SavePinCodesToFile(file);
-                pins.PinCodes.Last().First().Value = "0";
+                pin.ParseConfigurationData(";" + pin.Name + "=0,0,0;");
                 Answering(DialogResult.No, () => pins.LoadPinCodeDataFromFile(file));
-                Assert.Equal("1357", pins.PinCodes.Last().First().Value);
+                Assert.Equal(pin.Name + "=" + record + ";", pin.GetCommand().Command);
                 File.Delete(file);
             }
         }
@@ -203,9 +206,25 @@ namespace Obmelor.Tests
                 ICodeReaderPresenter pins = Controller.Model.Configuration.CodeReaderPresenter;
                 pins.PinCodes[0].First().Value = "1357";
                 string file = TemporaryXlsx();
-                ExcelUtils.CreateUserClipsTemplate(file).SaveParametersToFile(new[] { new SimpleConfigurationData("CLP1", "+38640777666", "") });
+                ExcelUtils.CreatePinCodesTemplate(file, true).SaveParametersToFile(new[] { new SimpleConfigurationData("CLP1", "1234", "") });
                 string[] shown = Answering(DialogResult.OK, () => pins.LoadPinCodeDataFromFile(file));
                 Assert.Equal(Resources.Error, shown.Single().Split(':')[0]);
+                Assert.Equal("1357", pins.PinCodes[0].First().Value);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void PinCodesImport_RefusesTheUsersFile()
+        {
+            using (var window = Open(DeviceConfiguration.SYLATO))
+            {
+                ICodeReaderPresenter pins = Controller.Model.Configuration.CodeReaderPresenter;
+                pins.PinCodes[0].First().Value = "1357";
+                string file = TemporaryXlsx();
+                Field<ExtendedUsersPresenter>(Tab<ExtendedUsersView>(window), "_presenter").SaveUserClipsToFile(file);
+                string[] shown = Answering(DialogResult.No, () => pins.LoadPinCodeDataFromFile(file));
+                Assert.Equal(Resources.Error, shown.Last().Split(':')[0]);
                 Assert.Equal("1357", pins.PinCodes[0].First().Value);
                 File.Delete(file);
             }

@@ -6,6 +6,7 @@ using Obmelor;
 using Obmelor.Utilities;
 using Obmelor.SYLATO;
 using Obmelor.SOLO;
+using Obmelor.Properties;
 
 namespace Obmelor.SOLO
 {
@@ -68,6 +69,12 @@ namespace Obmelor.SOLO
                 // Runs before the reset so the controller can act on unsaved changes while they
                 // still exist.
                 _controller.CheckConfigurationSaveStatus();
+                // A file with no row of a PIN entry, written for another tab, changes nothing.
+                if (!loadedData.Any(x => _mv.PinCodes.Any(pin => pin.Name == x.Name)))
+                {
+                    MessageBoxHelper.ShowError(Resources.FileIsNotCorrectlyStructured);
+                    return;
+                }
                 // PIN entries missing from the file end up at their default values, not at their
                 // previous ones.
                 _mv.ResetToDefaultData();

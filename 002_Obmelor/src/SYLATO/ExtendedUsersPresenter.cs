@@ -1,12 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
+using Obmelor.Properties;
 using Obmelor.Utilities;
 
 namespace Obmelor.SYLATO
 {
     /// <summary>
-    /// Spreadsheet import and export of the extended users' slots: each slot's number and user
-    /// name, matched by name
+    /// Spreadsheet import and export of the extended users' slots: each slot's number, user name,
+    /// outputs and flags, matched by name
     /// </summary>
     public class ExtendedUsersPresenter : ConfigurationPresenter
     {
@@ -26,24 +27,29 @@ namespace Obmelor.SYLATO
         }
 
         /// <summary>
-        /// A file with no entries changes nothing; otherwise a slot missing from the file is reset
+        /// A file with no entries or none of a slot (another tab's) changes nothing; otherwise a
+        /// slot missing from the file is reset
         /// </summary>
         public void LoadUserClipsDataFromFile(string fileName)
         {
-            IList<ConfigurationData> loaded = ExcelUtils.CreateUserClipsTemplate(fileName).LoadParametersFromFile();
+            IList<ConfigurationData> loaded = ExcelUtils.CreateExtendedUserClipsTemplate(fileName).LoadParametersFromFile();
             if (loaded.Count == 0)
             {
                 return;
             }
             _controller.CheckConfigurationSaveStatus();
+            if (!loaded.Any(x => _mv.ClipList.Any(clip => clip.Name == x.Name)))
+            {
+                MessageBoxHelper.ShowError(Resources.FileIsNotCorrectlyStructured);
+                return;
+            }
             foreach (ExtendedUserClipModel clip in _mv.ClipList)
             {
                 ConfigurationData data = loaded.FirstOrDefault(x => x.Name == clip.Name);
                 clip.ResetToDefaultData();
                 if (data != null)
                 {
-                    clip.PhoneNumber = data.Value;
-                    clip.UserName = data.Description;
+                    clip.Data.CopyData(data);
                 }
             }
             _view.RefreshView();
@@ -51,7 +57,7 @@ namespace Obmelor.SYLATO
 
         public void SaveUserClipsToFile(string fileName)
         {
-            ExcelUtils.CreateUserClipsTemplate(fileName).SaveParametersToFile(_mv.ClipList.Select(x => x.Data));
+            ExcelUtils.CreateExtendedUserClipsTemplate(fileName).SaveParametersToFile(_mv.ClipList.Select(x => x.Data));
         }
     }
 }

@@ -11,28 +11,34 @@ namespace Obmelor.Utilities
 {
     /// <summary>
     /// Spreadsheet (xlsx) import and export of configuration entries: one row an entry, with the
-    /// columns Name, Value and Description under a header row
+    /// columns Name, Value and Description under a header row, then those of the entries' kind:
+    /// Flag (a PIN code's notification or an extended entry's flag), Outputs and Modules
     /// </summary>
     public static class ExcelUtils
     {
         public static ExcelTemplate CreateUserClipsTemplate(string fileName)
         {
-            return new ExcelTemplate(fileName, Resources.UserClips);
+            return new ExcelTemplate(fileName, Resources.UserClips, () => new SimpleConfigurationData(), 3);
+        }
+
+        public static ExcelTemplate CreateExtendedUserClipsTemplate(string fileName)
+        {
+            return new ExcelTemplate(fileName, Resources.UserClips, () => new ExtendedValuesConfigurationData(), 6);
         }
 
         public static ExcelTemplate CreateExtendedPinCodesTemplate(string fileName)
         {
-            return new ExcelTemplate(fileName, Resources.PinAccessCodes);
+            return new ExcelTemplate(fileName, Resources.PinAccessCodes, () => new ExtendedValuesConfigurationData(), 6);
         }
 
         public static ExcelTemplate CreateIntercomGroupTemplate(string fileName)
         {
-            return new ExcelTemplate(fileName, Resources.Intercom);
+            return new ExcelTemplate(fileName, Resources.Intercom, () => new SimpleConfigurationData(), 3);
         }
 
         public static ExcelTemplate CreatePinCodesTemplate(string fileName, bool adminNotification)
         {
-            return new ExcelTemplate(fileName, Resources.PinCode);
+            return new ExcelTemplate(fileName, Resources.PinCode, () => new PinCodeData(), adminNotification ? 4 : 3);
         }
     }
 }
@@ -44,19 +50,26 @@ namespace Obmelor.IO
     /// </summary>
     public class ExcelTemplate
     {
-        private static readonly string[] Header = { "Name", "Value", "Description" };
+        private static readonly string[] Header = { "Name", "Value", "Description", "Flag", "Outputs", "Modules" };
         private readonly string _fileName;
         private readonly string _sheetName;
+        private readonly Func<ConfigurationData> _newEntry;
+        private readonly int _columns;
 
-        public ExcelTemplate(string fileName, string sheetName)
+        /// <summary>
+        /// The rows are read as entries that newEntry makes, in the first columns of Header
+        /// </summary>
+        public ExcelTemplate(string fileName, string sheetName, Func<ConfigurationData> newEntry, int columns)
         {
             _fileName = fileName;
             _sheetName = sheetName;
+            _newEntry = newEntry;
+            _columns = columns;
         }
 
         /// <summary>
         /// The entries of the file; an empty list, after a message, when the file can't be read or
-        /// isn't made of such rows
+        /// has other columns than the template's
         /// </summary>
         public IList<ConfigurationData> LoadParametersFromFile(params object[] args)
         {
@@ -66,7 +79,7 @@ namespace Obmelor.IO
                 using (var package = new ExcelPackage(new FileInfo(_fileName)))
                 {
                     ExcelWorksheet sheet = package.Workbook.Worksheets.FirstOrDefault();
-                    if (sheet == null || sheet.Dimension == null || Enumerable.Range(1, 3).Any(x => sheet.Cells[1, x].Text != Header[x - 1]))
+                    if (sheet == null || sheet.Dimension == null || Enumerable.Range(1, _columns + 1).Any(x => sheet.Cells[1, x].Text != (x <= _columns ? Header[x - 1] : "")))
                     {
                         MessageBoxHelper.ShowError(Resources.FileIsNotCorrectlyStructured);
                         return result;
@@ -75,7 +88,23 @@ namespace Obmelor.IO
                     {
                         if (sheet.Cells[row, 1].Text.Length > 0)
                         {
-                            result.Add(new SimpleConfigurationData { Name = sheet.Cells[row, 1].Text, Value = sheet.Cells[row, 2].Text, Description = sheet.Cells[row, 3].Text });
+                            ConfigurationData entry = _newEntry();
+                            entry.Name = sheet.Cells[row, 1].Text;
+                            entry.Value = sheet.Cells[row, 2].Text;
+                            entry.Description = sheet.Cells[row, 3].Text;
+                            var pinCode = entry as PinCodeData;
+                            if (pinCode != null)
+                            {
+                                pinCode.NotificationEnabled = sheet.Cells[row, 4].Text;
+                            }
+                            var extended = entry as ExtendedValuesConfigurationData;
+                            if (extended != null)
+                            {
+                                extended.ModuleFlag = sheet.Cells[row, 4].Text;
+                                extended.BaseModuleAppendix = sheet.Cells[row, 5].Text;
+                                extended.ExtendedModulesAppendix = sheet.Cells[row, 6].Text;
+                            }
+                            result.Add(entry);
                         }
                     }
                 }
@@ -111,7 +140,7 @@ namespace Obmelor.IO
             using (var package = new ExcelPackage(new FileInfo(_fileName)))
             {
                 ExcelWorksheet sheet = package.Workbook.Worksheets.Add(_sheetName);
-                for (int column = 1; column <= 3; column++)
+                for (int column = 1; column <= _columns; column++)
                 {
                     sheet.Cells[1, column].Value = Header[column - 1];
                 }
@@ -121,6 +150,18 @@ namespace Obmelor.IO
                     sheet.Cells[row, 1].Value = entry.Name;
                     sheet.Cells[row, 2].Value = entry.Value;
                     sheet.Cells[row, 3].Value = entry.Description;
+                    var pinCode = entry as PinCodeData;
+                    if (pinCode != null && _columns > 3)
+                    {
+                        sheet.Cells[row, 4].Value = pinCode.NotificationEnabled;
+                    }
+                    var extended = entry as ExtendedValuesConfigurationData;
+                    if (extended != null)
+                    {
+                        sheet.Cells[row, 4].Value = extended.ModuleFlag;
+                        sheet.Cells[row, 5].Value = extended.BaseModuleAppendix;
+                        sheet.Cells[row, 6].Value = extended.ExtendedModulesAppendix;
+                    }
                     row++;
                 }
                 package.Save();
