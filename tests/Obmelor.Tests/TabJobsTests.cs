@@ -52,7 +52,7 @@ namespace Obmelor.Tests
         }
 
         [Fact]
-        public void UsersAndGroups_ExportedAndImportedComeBack_ABadFileIsRefused()
+        public void UsersAndGroups_ExportedAndImportedComeBack_ABadFileOrAnotherTabsFileIsRefused()
         {
             Settings.Default.Protocol = (int)Protocol.USB;
             string users = Path.GetTempFileName() + ".xlsx";
@@ -78,12 +78,17 @@ namespace Obmelor.Tests
                     groupsPresenter.LoadIntercomGroupsDataFromFile(groups, true);
                 });
                 string[] refused = Answering(DialogResult.No, () => usersPresenter.LoadUserClipsDataFromFile(bad));
+                string[] otherTabs = Answering(DialogResult.No, () =>
+                {
+                    groupsPresenter.LoadIntercomGroupsDataFromFile(users, true);
+                    usersPresenter.LoadUserClipsDataFromFile(groups);
+                });
 
                 Assert.Equal("+38640111333", Entry(controller, "CLP2").Value);
                 Assert.Equal("Gate", Entry(controller, "CLP2").Description);
                 Assert.Equal("+38640222444", Entry(controller, "KPA3").Value);
                 Assert.Single(refused);
-                Assert.Equal("+38640111333", Entry(controller, "CLP2").Value);
+                Assert.Equal(2, otherTabs.Count(x => x.StartsWith(Resources.Error + ":")));
             }
         }
 

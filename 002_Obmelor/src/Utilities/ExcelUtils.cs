@@ -18,7 +18,7 @@ namespace Obmelor.Utilities
     {
         public static ExcelTemplate CreateUserClipsTemplate(string fileName)
         {
-            return new ExcelTemplate(fileName, Resources.UserClips, () => new SimpleConfigurationData(), 3);
+            return new ExcelTemplate(fileName, Resources.UserClips, () => new SimpleConfigurationData(), 3, "CLP");
         }
 
         public static ExcelTemplate CreateExtendedUserClipsTemplate(string fileName)
@@ -33,7 +33,7 @@ namespace Obmelor.Utilities
 
         public static ExcelTemplate CreateIntercomGroupTemplate(string fileName)
         {
-            return new ExcelTemplate(fileName, Resources.Intercom, () => new SimpleConfigurationData(), 3);
+            return new ExcelTemplate(fileName, Resources.Intercom, () => new SimpleConfigurationData(), 3, "KP");
         }
 
         public static ExcelTemplate CreatePinCodesTemplate(string fileName, bool adminNotification)
@@ -55,21 +55,24 @@ namespace Obmelor.IO
         private readonly string _sheetName;
         private readonly Func<ConfigurationData> _newEntry;
         private readonly int _columns;
+        private readonly string _rowPrefix;
 
         /// <summary>
-        /// The rows are read as entries that newEntry makes, in the first columns of Header
+        /// The rows are read as entries that newEntry makes, in the first columns of Header; each
+        /// row's name starts with rowPrefix
         /// </summary>
-        public ExcelTemplate(string fileName, string sheetName, Func<ConfigurationData> newEntry, int columns)
+        public ExcelTemplate(string fileName, string sheetName, Func<ConfigurationData> newEntry, int columns, string rowPrefix = "")
         {
             _fileName = fileName;
             _sheetName = sheetName;
             _newEntry = newEntry;
             _columns = columns;
+            _rowPrefix = rowPrefix;
         }
 
         /// <summary>
         /// The entries of the file; an empty list, after a message, when the file can't be read or
-        /// has other columns than the template's
+        /// has other columns or rows than the template's (another tab's file)
         /// </summary>
         public IList<ConfigurationData> LoadParametersFromFile(params object[] args)
         {
@@ -106,6 +109,11 @@ namespace Obmelor.IO
                             }
                             result.Add(entry);
                         }
+                    }
+                    if (result.Any(x => !x.Name.StartsWith(_rowPrefix)))
+                    {
+                        MessageBoxHelper.ShowError(Resources.FileIsNotCorrectlyStructured);
+                        result.Clear();
                     }
                 }
             }
