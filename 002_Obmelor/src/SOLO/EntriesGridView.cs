@@ -3,14 +3,17 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
+using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
     /// <summary>
     /// A tab with one grid row for each numbered entry: its name, its mode (picked from a list)
-    /// and a number; at its right side the remote-only column with the tab's Read and Send buttons
+    /// and a number; at its right side the remote-only column with the tab's Read and Send buttons,
+    /// which read (P&lt;prefix&gt;) and send the tab's entries by SMS
     /// </summary>
     public abstract class EntriesGridView : UserControl, IConfigurationControl
     {
@@ -18,10 +21,12 @@ namespace Obmelor.SOLO
         protected readonly DataGridViewTextBoxColumn valueColumn;
         protected readonly TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
         private readonly List<BindingSource> _bindings = new List<BindingSource>();
+        private readonly string _prefix;
 
         protected EntriesGridView(string nameHeader, string modeProperty, IList<SimpleConfigurationData> modes, string modeHeader,
-            string valueProperty, string valueHeader)
+            string valueProperty, string valueHeader, string prefix)
         {
+            _prefix = prefix;
             valueColumn = new DataGridViewTextBoxColumn { DataPropertyName = valueProperty, HeaderText = valueHeader, FillWeight = 50F, MaxInputLength = 5 };
             // Mono's combo cell ignores DisplayMember and ValueMember, so the column lists the modes'
             // descriptions, shows a mode's description and stores its value.
@@ -82,9 +87,21 @@ namespace Obmelor.SOLO
 
         public abstract ConfigurationModelView CreateModelView(IList<ConfigurationData> model);
 
-        protected abstract void buttonRemoteRead_Click(object sender, EventArgs e);
+        private void buttonRemoteRead_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteRead())
+            {
+                MainController.Instance.ReadConfiguration(new SmsReadOperation("", ";P" + _prefix + ";", _prefix + "1"));
+            }
+        }
 
-        protected abstract void buttonRemoteSend_Click(object sender, EventArgs e);
+        private void buttonRemoteSend_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteSend())
+            {
+                MainController.Instance.SendConfiguration(entriesBindingSource.List.Cast<ConfigurationData>().Select(x => x.Name).ToList(), false);
+            }
+        }
 
         public void RefreshView()
         {

@@ -6,11 +6,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
-using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
-using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
@@ -23,7 +20,6 @@ namespace Obmelor.SOLO
         private const int MaximumInputs = 4;
 
         private readonly int _inputs;
-        private InputsModelView _mv;
 
         public override string TabName
         {
@@ -36,7 +32,7 @@ namespace Obmelor.SOLO
         /// (a new input sends 1).
         /// </summary>
         public InputsView(DeviceConfiguration model, int extensionInputs, bool showTimeDelay)
-            : base(Resources.InputNumber, "Value", InputsModelView.InputModes, Resources.InputMode, "NumberValue", Resources.InputTimeDelay)
+            : base(Resources.InputNumber, "Value", InputsModelView.InputModes, Resources.InputMode, "NumberValue", Resources.InputTimeDelay, "IN")
         {
             _inputs = Math.Min(BaseInputs + extensionInputs, MaximumInputs);
             valueColumn.Visible = showTimeDelay;
@@ -53,25 +49,9 @@ namespace Obmelor.SOLO
 
         public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
         {
-            _mv = new InputsModelView(model, _inputs);
-            entriesBindingSource.DataSource = _mv.Inputs;
-            return _mv;
-        }
-
-        protected override void buttonRemoteRead_Click(object sender, EventArgs e)
-        {
-            if (MessageBoxHelper.ConfirmRemoteRead())
-            {
-                MainController.Instance.ReadConfiguration(new SmsReadOperation("", ";PIN;", "IN1"));
-            }
-        }
-
-        protected override void buttonRemoteSend_Click(object sender, EventArgs e)
-        {
-            if (MessageBoxHelper.ConfirmRemoteSend())
-            {
-                MainController.Instance.SendConfiguration(_mv.Inputs.Select(x => x.Name).ToList(), false);
-            }
+            var mv = new InputsModelView(model, _inputs);
+            entriesBindingSource.DataSource = mv.Inputs;
+            return mv;
         }
     }
 

@@ -6,17 +6,13 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
-using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
-using Obmelor.Utilities;
 
 namespace Obmelor.SOLO
 {
     public class OutputsView : EntriesGridView
     {
-        private OutputsModelView _mv;
         private readonly int _outputs;
 
         public override string TabName
@@ -28,7 +24,7 @@ namespace Obmelor.SOLO
         /// outputs is the number of outputs, numbered from 1.
         /// </summary>
         public OutputsView(DeviceConfiguration model, int outputs)
-            : base(Resources.OutputNumber, "NameSuffix", OutputsModelView.OutputModes, Resources.OutputMode, "Value", Resources.TimeDelay)
+            : base(Resources.OutputNumber, "NameSuffix", OutputsModelView.OutputModes, Resources.OutputMode, "Value", Resources.TimeDelay, "OUT")
         {
             _outputs = outputs;
             new ConfigurationPresenter(model, this);
@@ -44,25 +40,9 @@ namespace Obmelor.SOLO
 
         public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
         {
-            _mv = new OutputsModelView(model, _outputs);
-            entriesBindingSource.DataSource = _mv.Outputs;
-            return _mv;
-        }
-
-        protected override void buttonRemoteRead_Click(object sender, EventArgs e)
-        {
-            if (MessageBoxHelper.ConfirmRemoteRead())
-            {
-                MainController.Instance.ReadConfiguration(new SmsReadOperation("", ";POUT;", "OUT1"));
-            }
-        }
-
-        protected override void buttonRemoteSend_Click(object sender, EventArgs e)
-        {
-            if (MessageBoxHelper.ConfirmRemoteSend())
-            {
-                MainController.Instance.SendConfiguration(_mv.Outputs.Select(x => x.Name).ToList(), false);
-            }
+            var mv = new OutputsModelView(model, _outputs);
+            entriesBindingSource.DataSource = mv.Outputs;
+            return mv;
         }
     }
 
