@@ -128,11 +128,15 @@ namespace Obmelor
                 Properties.Settings.Default.RemotePhoneNumber = _remotePhoneNo;
                 Properties.Settings.Default.FtpUser = textBoxUser.Text;
                 Properties.Settings.Default.FtpPass = textBoxPassword.Text;
-                Properties.Settings.Default.Apn = textBoxApn.Text;
-                Properties.Settings.Default.IspUser = textBoxISPUser.Text;
-                Properties.Settings.Default.IspPass = textBoxISPPass.Text;
-                // The constructor restores this index after checking it against the item count.
-                Properties.Settings.Default.IspSelected = comboBox1.SelectedIndex;
+                // SMS mode fills no provider, so the saved provider and its values stay.
+                if (_protocol != Protocol.SMS)
+                {
+                    Properties.Settings.Default.Apn = textBoxApn.Text;
+                    Properties.Settings.Default.IspUser = textBoxISPUser.Text;
+                    Properties.Settings.Default.IspPass = textBoxISPPass.Text;
+                    // The constructor restores this index after checking it against the item count.
+                    Properties.Settings.Default.IspSelected = comboBox1.SelectedIndex;
+                }
                 Properties.Settings.Default.Save();
                 
                 Close();

@@ -33,7 +33,7 @@ namespace Obmelor
                 if (value != null) _numberValue = value;
                 else _numberValue = string.Empty;
 
-                OnPropertyChanged("Value");
+                OnPropertyChanged("NumberValue");
             }
         }
 
@@ -45,6 +45,7 @@ namespace Obmelor
         {
             Name = name;
             Value = value;
+            NumberValue = numValue;
             Description = description;
         }
 

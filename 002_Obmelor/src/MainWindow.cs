@@ -133,6 +133,7 @@ namespace Obmelor
                 	_terminalView.EnableCounters(true);
                     _mainController.Connect(reg.Match(comboBoxConnPort.SelectedItem.ToString()).Value, _connectionProtocol);
                 }
+                dialog.Dispose();
             }
         }
 
@@ -537,8 +538,8 @@ namespace Obmelor
             else
             {
                 this.toolStripStatusLabel1.Text = labelMessage;
+                this.toolStripStatusLabelOperation.Text = labelMessage;
             }
-            this.toolStripStatusLabelOperation.Text = labelMessage;
         }
 
         public void StatusStripShow(bool enable)

@@ -49,10 +49,9 @@ namespace Obmelor
             // Empty entries are dropped, so ",," in the text shifts later slots down one index.
             List<string> valuesSuffixes = ValueSuffix.Split(new[] {","}, StringSplitOptions.RemoveEmptyEntries).ToList();
 
-            for (var i = 0; i < valuesSuffixes.Count; i++)
+            for (var i = 0; i < valuesSuffixes.Count && i < _timerEnabled.Length; i++)
             {
-                // At most ten slots may be present, as i also indexes the ten-entry flag array.
-                // Default "0:00-0:00/ON" slots are never sent.
+                // Slots past the ten-entry flag array are not sent. Default "0:00-0:00/ON" slots are never sent.
                 if (_timerEnabled[i] && !valuesSuffixes[i].Equals("0:00-0:00/ON"))
                 {
                     sb.Append(valuesSuffixes[i] + ",");

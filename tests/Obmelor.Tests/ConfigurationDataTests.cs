@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 using Xunit;
 
@@ -161,6 +162,10 @@ namespace Obmelor.Tests
 
             data.TimerEnabled[0] = false;
             Assert.Equal("T1=10:00-11:00/OFF;", data.GetCommand().Command);
+
+            // An eleventh slot from the device is not sent.
+            data.ParseConfigurationData(";T1=" + string.Join(",", Enumerable.Range(1, 11).Select(h => h + ":00-" + h + ":30/ON")) + ";");
+            Assert.EndsWith(",10:00-10:30/ON;", data.GetCommand().Command);
         }
 
         [Fact]

@@ -286,9 +286,14 @@ namespace Obmelor.Tests
             using (var window = Open(DeviceConfiguration.SYLATO))
             {
                 string[] refused = null;
+                string moduleOnly = null, none = null;
                 WithDialog<ExioSpinCodeOuputsView>(() => Raise(All(Tab<ExtendedPinCodesView>(window)).OfType<DataGridView>().Last(), "OnCellContentClick", new DataGridViewCellEventArgs(1, 1)), dialog =>
                 {
                     BindingList<SingleExioSpinCodeOutputModelView> links = Field<ExioSpinCodeOutputModelView>(dialog, "_mv").OutputLinks;
+                    links[1].Output1 = true;
+                    moduleOnly = ((ValuesArrayConfigurationData)Entry("SPIN2")).ValuesArray[2];
+                    links[1].Output1 = false;
+                    none = ((ValuesArrayConfigurationData)Entry("SPIN2")).ValuesArray[2];
                     links[0].Output1 = links[0].Output2 = links[1].Output1 = links[1].Output2 = true;
                     var grid = Field<DataGridView>(dialog, "dataGridViewClip");
                     grid.CurrentCell = grid[4, 1];
@@ -297,6 +302,7 @@ namespace Obmelor.Tests
                 });
                 Assert.Equal(new[] { "", "SPIN2" }, refused.Select(x => x.Split(':')[0]).OrderBy(x => x));
                 Assert.Equal("12A2A1", ((ValuesArrayConfigurationData)Entry("SPIN2")).ValuesArray[2]);
+                Assert.Equal(new[] { "A1", "0" }, new[] { moduleOnly, none });
             }
         }
 
@@ -332,6 +338,9 @@ namespace Obmelor.Tests
                     WaitFor(() => pins.Any(x => x.PinCode == "4321"));
                     Application.OpenForms.OfType<CodeReaderDialog>().Single().Close();
                     Assert.True(pins.Single(x => x.PinCode == "4321").CodeEnabled);
+                    pins[0].PinCode = "000";
+                    Assert.Equal("0", pins[0].Data.Value);
+                    Assert.False(pins[0].CodeEnabled);
                 }
             }
         }

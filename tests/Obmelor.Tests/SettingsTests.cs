@@ -74,6 +74,25 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void ConfirmInSmsMode_KeepsTheSavedProvider()
+        {
+            PhoneLister.FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            Settings.Default.Apn = "apn.example";
+            Settings.Default.IspSelected = 3;
+            using (var dialog = new FtpCredentialsWindow(Protocol.SMS))
+            {
+                dialog.Show();
+                Field<TextBox>(dialog, "textBoxPhoneNumber").Text = "+38640555666";
+                Click(dialog, "buttonConfirm");
+            }
+            using (var next = new FtpCredentialsWindow(Protocol.FTP))
+            {
+                next.Show();
+                Assert.Equal("apn.example", Field<TextBox>(next, "textBoxApn").Text);
+            }
+        }
+
+        [Fact]
         public void ServerSettings_AreKeptAndABadPortIsRefused()
         {
             Settings.Default.Protocol = (int)Protocol.USB;

@@ -113,6 +113,20 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void UsersSlotRange_StaysWithinTheDevicesSlots()
+        {
+            Settings.Default.Protocol = (int)Protocol.USB;
+            using (var window = new MainWindow())
+            {
+                UsersView view = Tab<UsersView>(Start(window));
+                var min = Field<NumericUpDown>(view, "numericMinSlot");
+                min.Value = 100;
+                min.UpButton();
+                Assert.Equal(100, Field<NumericUpDown>(view, "numericMaxSlot").Value);
+            }
+        }
+
+        [Fact]
         public void DefaultButton_ResetsTheUsers()
         {
             Settings.Default.Protocol = (int)Protocol.USB;

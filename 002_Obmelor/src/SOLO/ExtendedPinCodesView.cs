@@ -101,7 +101,9 @@ namespace Obmelor.SOLO
         {
             if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
-                new ExioSpinCodeOuputsView(_model, e.RowIndex + 1, _connectedModules).ShowDialog();
+                var win = new ExioSpinCodeOuputsView(_model, e.RowIndex + 1, _connectedModules);
+                win.ShowDialog();
+                win.Dispose();
             }
         }
 

@@ -57,8 +57,7 @@ namespace Obmelor.SOLO
                 }
             }
             // Empty or null input is stored as "0"; leading zeros are dropped, e.g. "0042" becomes
-            // "42", "000" becomes "" and then is stored as "0" only if it was empty before
-            // trimming.
+            // "42", and a code of zeros only, such as "000", is stored as "0".
             set
             {
                 if (value == null)
@@ -75,6 +74,10 @@ namespace Obmelor.SOLO
                     if (value.Length > 1)
                     {
                         value = value.TrimStart('0');
+                        if (value == "")
+                        {
+                            value = "0";
+                        }
                     }
                 }
                 SetStringProperty("PinCode", _data, value);
@@ -169,6 +172,7 @@ namespace Obmelor.SOLO
                 if (string.IsNullOrEmpty(_data.BaseModuleAppendix))
                 {
                     _data.BaseModuleAppendix = checkNumber;
+                    OnPropertyChanged("Output" + outputNumber);
                     return;
                 }
 
@@ -181,6 +185,7 @@ namespace Obmelor.SOLO
                         if (String.Compare(checkNumber, 0, _data.BaseModuleAppendix, i, 1) < 0)
                         {
                             _data.BaseModuleAppendix = _data.BaseModuleAppendix.Insert(i, checkNumber);
+                            OnPropertyChanged("Output" + outputNumber);
                             return;
                         }
                     }
@@ -192,8 +197,6 @@ namespace Obmelor.SOLO
             {
                 _data.BaseModuleAppendix = _data.BaseModuleAppendix.Replace(outputNumber.ToString(), "");
             }
-            // Not raised when the first output is added to an empty appendix, because of the
-            // earlier return.
             OnPropertyChanged("Output" + outputNumber);
         }
 

@@ -40,9 +40,7 @@ namespace Obmelor.SOLO
             set
             {
                 _data.NotificationEnabled = value ? "1" : "0";
-                // The event name differs from the property name "AdminNotification", so bindings
-                // that listen for that name get no notification.
-                OnPropertyChanged("AdminsNotification");
+                OnPropertyChanged("AdminNotification");
             }
         } 
         /// <summary>

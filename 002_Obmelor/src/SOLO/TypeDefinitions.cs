@@ -736,13 +736,18 @@ namespace Obmelor.SOLO
         /// <summary>
         /// The leading digit run is split off and put back after the module output is added,
         /// because TrimStart removes only '1' and '2', the main-unit digits. Example: adding "A1"
-        /// to "12A3" gives "12A3A1", and clearing "A3" from that gives "12A1".
+        /// to "12A3" gives "12A3A1", and clearing "A3" from that gives "12A1". The "0" empty
+        /// marker is dropped before adding and written back when the last output is cleared.
         /// </summary>
         private void SetSharedModuleOutputProperty(string moduleValue, bool set)
         {
             string value = _data.ValuesArray[ValueIndex];
             if (set)
             {
+                if (value == "0")
+                {
+                    value = "";
+                }
                 string cnt = Regex.Match(value, @"^\d+(?=.*)").Value;
                 value = value.TrimStart(new char[] { '1', '2' });
                 value = FormatSharedOutputValue(moduleValue, value);
@@ -756,6 +761,11 @@ namespace Obmelor.SOLO
                 value = value.Replace(moduleValue, "");
             }
             _data.ValuesArray[ValueIndex] = value;
+            if (value == "")
+            {
+                ResetToDefaultData();
+            }
+            OnPropertyChanged("CheckedOutputs");
             // Named like the main-unit outputs: an empty name would make the list reset the grid
             // while it commits this very cell, and that commits the cell again without end.
             OnPropertyChanged("Output" + moduleValue.Substring(1));
@@ -788,6 +798,7 @@ namespace Obmelor.SOLO
                 ResetToDefaultData();
             }
 
+            OnPropertyChanged("CheckedOutputs");
             OnPropertyChanged("Output" + output);
         }
 

@@ -104,6 +104,7 @@ namespace Obmelor.SYLATO
         {
             int usersEnds = _userSlots;
             numericMaxSlot.Maximum = usersEnds;
+            numericMinSlot.Maximum = usersEnds;
 
             numericMinSlot.Minimum = 1;
             numericMinSlot.Value = 1;
@@ -235,6 +236,7 @@ namespace Obmelor.SYLATO
                 // ignored above.
                 var win = new ExtendedModulesWindow(_presenter.ModelData, "CLP", e.RowIndex + 1, _connectedModules);
                 win.ShowDialog();
+                win.Dispose();
             }
         }
 
@@ -260,7 +262,16 @@ namespace Obmelor.SYLATO
                 {
                     switch (e.ColumnIndex)
                     {
-                        // Column indexes match the Designer order of the grid columns.
+                        // Column indexes match the Designer order of the grid columns. An output is
+                        // not added to a clip that already has as many outputs as it may.
+                        case 3:
+                            if (newState && !clip.Output1 && !clip.CanSelect) showNoGoMessage = true;
+                            else clip.Output1 = newState;
+                            break;
+                        case 4:
+                            if (newState && !clip.Output2 && !clip.CanSelect) showNoGoMessage = true;
+                            else clip.Output2 = newState;
+                            break;
                         case 5:
                             clip.NotificationEnabled = newState;
                             break;

@@ -145,6 +145,7 @@ namespace Obmelor.SYLATO
             int maxUsers = _userSlots;
 
             this.numericMaxSlot.Maximum = maxUsers;
+            this.numericMinSlot.Maximum = maxUsers;
             this.numericMinSlot.Minimum = 1;
             this.numericMinSlot.Value = 1;
             this.numericMaxSlot.Minimum = 1;
