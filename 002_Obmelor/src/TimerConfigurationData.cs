@@ -51,7 +51,8 @@ namespace Obmelor
 
             for (var i = 0; i < valuesSuffixes.Count && i < _timerEnabled.Length; i++)
             {
-                // Slots past the ten-entry flag array are not sent. Default "0:00-0:00/ON" slots are never sent.
+                // Slots past the ten-entry flag array are not sent. Default "0:00-0:00/ON" slots
+                // are never sent.
                 if (_timerEnabled[i] && !valuesSuffixes[i].Equals("0:00-0:00/ON"))
                 {
                     sb.Append(valuesSuffixes[i] + ",");
