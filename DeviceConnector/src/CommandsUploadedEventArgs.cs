@@ -25,13 +25,13 @@ namespace DeviceConnector
         /// <summary>
         /// konstruktor
         /// </summary>
-        /// <param name="initMesssage">initMesssage</param>
+        /// <param name="initMessage">initMessage</param>
         /// <param name="phoneNumber">phoneNumber</param>
-        public CommandsUploadedEventArgs(string initMesssage, string phoneNumber)
+        public CommandsUploadedEventArgs(string initMessage, string phoneNumber)
         {
             // Both values are stored as passed, without checks, so handlers of the uploaded event
             // must allow for null or empty text in either one.
-            InitMessage = initMesssage;
+            InitMessage = initMessage;
             PhoneNumber = phoneNumber;
         }
     }

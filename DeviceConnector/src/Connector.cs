@@ -138,8 +138,8 @@ namespace DeviceConnector
                     progress((i + 1) * 100 / packets.Count);
                 }
             }
-            operation.Reponse = response.ToString();
-            return operation.Reponse;
+            operation.Response = response.ToString();
+            return operation.Response;
         }
 
         /// <summary>

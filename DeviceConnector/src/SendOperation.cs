@@ -11,7 +11,7 @@ namespace DeviceConnector
     {
         public List<ConfigurationCommand> Commands { get; set; }
         public DeviceOperation Type { get; set; }
-        public string Reponse { get; set; }
+        public string Response { get; set; }
         public string EndFlag { get; set; }
         public bool StopDeviceRefreshDuringOperation { get; set; }
     }
