@@ -112,7 +112,7 @@ namespace Obmelor
 
             // E.g. "8:00-9:00/ON" counts 1, so nine defaults are appended, giving ten slots; an
             // empty value gets no leading comma on its first slot.
-            int count = value.Split(new[] {","}, StringSplitOptions.RemoveEmptyEntries).ToList().Count;
+            int count = value.Split(new[] {","}, StringSplitOptions.RemoveEmptyEntries).Length;
 
             for (int i = count; i < 10; ++i)
             {

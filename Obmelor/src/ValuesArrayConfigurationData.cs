@@ -29,7 +29,7 @@ namespace Obmelor
                 string[] valuesArray = match.Value.Split(',');
                 if (valuesArray.Length > 0)
                 {
-                    ValuesArray = valuesArray.ToArray();
+                    ValuesArray = valuesArray;
                 }
                 else
                 {
