@@ -85,10 +85,10 @@ namespace Obmelor
         public virtual void ParseConfigurationData(string configData)
         {
             var regex = new Regex(GetSearchRegex());
-            var matches = regex.Match(configData);
-            if (matches.Success)
+            var match = regex.Match(configData);
+            if (match.Success)
             {
-                Value = matches.Value;
+                Value = match.Value;
             }
             else
             {                

@@ -31,7 +31,7 @@ namespace Obmelor
         void EnableConnectionOptions(bool available);
         bool ShowModel(IDeviceModel modelDevice);
         void SaveConfigurationPrompt();
-        void DisableAllControls(bool enabled);
+        void DisableAllControls(bool disable);
         void ShowSmsWarningDialog(MethodInvoker d);
         void MainFocus();
         void ShowInitSmsMessage(Connector connector, string initMessage, string phoneNumber);

@@ -733,7 +733,7 @@ namespace Obmelor
             // 
             resources.ApplyResources(this.pINCodeReaderToolStripMenuItem, "pINCodeReaderToolStripMenuItem");
             this.pINCodeReaderToolStripMenuItem.Name = "pINCodeReaderToolStripMenuItem";
-            this.pINCodeReaderToolStripMenuItem.Click += new System.EventHandler(this.pINCodeReaderToolStripMenuItem_Click_1);
+            this.pINCodeReaderToolStripMenuItem.Click += new System.EventHandler(this.pINCodeReaderToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 

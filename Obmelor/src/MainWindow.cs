@@ -206,7 +206,7 @@ namespace Obmelor
 
         private void modelDevice_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            IDeviceModel _model = sender as IDeviceModel;
+            IDeviceModel model = sender as IDeviceModel;
             iDeviceModelBindingSource.ResetBindings(false);
             if (string.Equals(e.PropertyName, "OperationProgress"))
             {                
@@ -243,14 +243,14 @@ namespace Obmelor
             {
                 if (this._terminalView != null)
                 {
-                    this._terminalView.SetMessagesSentText(_model.Connector.SentMessages);
+                    this._terminalView.SetMessagesSentText(model.Connector.SentMessages);
                 }
             }
             else if(e.PropertyName.Equals("ReceivedMessages"))
             {
                 if (this._terminalView != null)
                 {
-                    this._terminalView.SetMessagesReceivedText(_model.Connector.ReceivedMessages);
+                    this._terminalView.SetMessagesReceivedText(model.Connector.ReceivedMessages);
                 }
             }
         }
@@ -612,9 +612,9 @@ namespace Obmelor
             }
         }
 
-        public void DisableAllControls(bool enabled)
+        public void DisableAllControls(bool disable)
         {            
-            this.Enabled = !enabled;
+            this.Enabled = !disable;
         }
         
         public void ShowSmsWarningDialog(MethodInvoker d)
@@ -656,8 +656,6 @@ namespace Obmelor
 
         private void AddModelTabPages(ReadOnlyCollection<TabPage> tabs)
         {
-            tabs.ToString();
-
             this.tabControlMain.Visible = false;
             this.tabControlMain.TabPages.AddRange(tabs.ToArray());
             this.tabControlMain.Visible = true;
@@ -727,7 +725,7 @@ namespace Obmelor
             buttonConfigurationSend.Location = new System.Drawing.Point(308, 40);
 
             this.buttonDeviceOperationCancel.Location = new System.Drawing.Point(612, 64);
-            this.buttonDeviceOperationCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonDeviceOperationCancel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 
             this.tableLayoutPanel2.RowStyles[4].Height = 100;
         }
@@ -746,8 +744,8 @@ namespace Obmelor
         [System.Diagnostics.Conditional("TEST")]
         private void CreateTestAboutBox()
         {
-            var noLogo = new AboutBoxTesting();
-            noLogo.ShowDialog();
+            var aboutBox = new AboutBoxTesting();
+            aboutBox.ShowDialog();
         }
 
         [System.Diagnostics.Conditional("MARSLOGO")]
@@ -836,7 +834,7 @@ namespace Obmelor
         {            
             if (MessageBox.Show(Obmelor.Properties.Resources.ReadDataFromDevice, Obmelor.Properties.Resources.ReadConfigurationCaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                if (this._modelDevice.DeviceTypeName.Equals("BRILELIN-LCD"))
+                if (this._modelDevice.DeviceTypeName.Equals(DeviceConfiguration.BRILELIN_LCD))
                 {
                     _mainController.ReadConfiguration(true);
                 }
@@ -873,9 +871,9 @@ namespace Obmelor
             ObmelorContext.SaveTerminalWindowSettings(menu.Checked);
         }
 
-        public void PrinToTerminal(String substr)
+        public void PrintToTerminal(String text)
         {
-            _terminalView.AppendText(substr, false);
+            _terminalView.AppendText(text, false);
         }
 
         public void EnableRefreshTimer(bool enabled)
@@ -923,7 +921,7 @@ namespace Obmelor
             _mainController.ClearDeviceSD();
         }
 
-        private void pINCodeReaderToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void pINCodeReaderToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if(this._modelDevice.Configuration.CodeReaderPresenter == null)
             {

@@ -5,7 +5,7 @@ namespace Obmelor
 {
     public class PhoneNumberConfigurationData: SimpleConfigurationData
     {
-        private string GetValue()
+        private string FilterPhoneNumber()
         {
             // For example, "+1 (555) 010-2" becomes "+15550102".
             return Regex.Replace(Value, "[^Z0-9\\+]", ""); // removes any character except Z, digits 0-9 and +
@@ -17,11 +17,11 @@ namespace Obmelor
             var sendAfter = SEND_LAST_PARAMETERS.Any(x => Name.Contains(x));
             if (Name.Equals("TN10"))
                 return new DeviceConnector.ConfigurationCommand(
-                                        string.Format("TN0={0};", GetValue()), false, sendAfter);
+                                        string.Format("TN0={0};", FilterPhoneNumber()), false, sendAfter);
 
             return new DeviceConnector.ConfigurationCommand(
                 string.Format("{0}={1};"
-                , Name, GetValue()), false, sendAfter);
+                , Name, FilterPhoneNumber()), false, sendAfter);
         }
     }
 }

@@ -49,15 +49,15 @@ namespace Obmelor
             var regexAll = new Regex(string.Format(PARSE_ALL, Name));
             var regexValue = new Regex(string.Format(PARSE_CONFIG_VALUE_SIMPLE, Name));
        
-            var matches = regexAll.Match(configData);
-            if (matches.Success)
+            var entry = regexAll.Match(configData);
+            if (entry.Success)
             {
-                var match = regexValue.Match(matches.Value);
+                var match = regexValue.Match(entry.Value);
                 if (match.Success)
                 {
                     Value = match.Value;
                     var notifRegex = new Regex(string.Format(PARSE_CONFIG_VALUE_NOTIF, Name));
-                    var notifMatch = notifRegex.Match(matches.Value);
+                    var notifMatch = notifRegex.Match(entry.Value);
                     if (notifMatch.Success)
                         NotificationEnabled = notifMatch.Value;
                 }

@@ -7,30 +7,30 @@ namespace Obmelor
         public bool ExpectingResponse { get; private set; }
         public int ExpectedMessagesCount { get; private set; }
         /// <summary>
-        /// A reply is expected only when expParam is non-empty.
+        /// A reply is expected only when expectedParameter is non-empty.
         /// </summary>
-        public RemoteSendCommand(string comm, string expParam)
+        public RemoteSendCommand(string command, string expectedParameter)
         {
-            Command = comm;
-            ExpectedParameter = expParam;
-            ExpectingResponse = !string.IsNullOrEmpty(expParam);
+            Command = command;
+            ExpectedParameter = expectedParameter;
+            ExpectingResponse = !string.IsNullOrEmpty(expectedParameter);
         }
 
         /// <summary>
         /// A count of zero or less means no reply is expected.
         /// </summary>
-        public RemoteSendCommand(string comm, int count)
+        public RemoteSendCommand(string command, int count)
         {
-            Command = comm;
+            Command = command;
             ExpectedMessagesCount = count;
-            ExpectingResponse = (count <= 0) ? false : true;
+            ExpectingResponse = count > 0;
         }
         /// <summary>
         /// This constructor and the empty one leave ExpectingResponse false and the count at 0.
         /// </summary>
-        public RemoteSendCommand(string comm)
+        public RemoteSendCommand(string command)
         {
-            Command = comm;
+            Command = command;
             
         }
 

@@ -14,13 +14,13 @@ namespace Obmelor
         }
 
         /// <summary>
-        /// A valDet of zero or less shows the NotAvailable text instead of a number.
+        /// A detailed value of zero or less shows the NotAvailable text instead of a number.
         /// </summary>
-        public SignalStrength(int val, int valDet)
+        public SignalStrength(int basic, int detailed)
         {
-            Basic = val;
-            if(valDet>0)
-                Detailed = valDet.ToString();
+            Basic = basic;
+            if(detailed>0)
+                Detailed = detailed.ToString();
             else
                 Detailed = Resources.NotAvailable;
         }

@@ -61,7 +61,7 @@ namespace Obmelor
             return string.Format(PARSE_CONFIG_VALUE, GetName() + NameSuffix);
         }
 
-        private string GetValue()
+        private string FilterPhoneNumber()
         {
             // Keeps only "Z", digits and "+"; e.g. "+48 600-100" becomes "+48600100".
             return Regex.Replace(Value, @"[^Z0-9\+]", "");
@@ -69,7 +69,7 @@ namespace Obmelor
 
         public override ConfigurationCommand GetCommand()
         {
-            return new ConfigurationCommand(string.Format("{0}{1}={2};", GetName(), NameSuffix, GetValue()), false, false);
+            return new ConfigurationCommand(string.Format("{0}{1}={2};", GetName(), NameSuffix, FilterPhoneNumber()), false, false);
         }
 
         public override void CopyData(ConfigurationData configItem)
