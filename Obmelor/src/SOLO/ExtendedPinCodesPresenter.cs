@@ -61,7 +61,7 @@ namespace Obmelor.SOLO
         {
             // Only the file entries whose Name matches an existing PIN entry are applied; entries
             // with other names are ignored.
-            List<ConfigurationData> loadedData = ExcelUtils.CreateExtendedPinCodesTemplate(fileName).LoadParametersFromFile().ToList<ConfigurationData>();
+            List<ConfigurationData> loadedData = ExcelUtils.CreateExtendedPinCodesTemplate(fileName).LoadParametersFromFile().ToList();
 
             // An empty or unreadable-yielding file leaves the current codes untouched.
             if (loadedData != null && loadedData.Count > 0)
@@ -94,8 +94,7 @@ namespace Obmelor.SOLO
 
         public void SavePinCodesToFile(string fileName)
         {
-            List<SingleExtendedPinCodeModel> tmpList = _mv.PinCodes.ToList();
-            ExcelUtils.CreateExtendedPinCodesTemplate(fileName).SaveParametersToFile(tmpList.Select(x => x.Data));
+            ExcelUtils.CreateExtendedPinCodesTemplate(fileName).SaveParametersToFile(_mv.PinCodes.Select(x => x.Data));
         }
 
         /// <summary>

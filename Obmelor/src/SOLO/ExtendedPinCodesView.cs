@@ -26,7 +26,7 @@ namespace Obmelor.SOLO
         private readonly BindingSource _spinCodes = new BindingSource();
         private ExtendedPincodesModelView _mv;
 
-        public ExtendedPinCodesView(DeviceConfiguration model, int pinsCount, int outputsCount, int spinCodes, string[] connectedModules)
+        public ExtendedPinCodesView(DeviceConfiguration model, int pinsCount, int outputsCount, int spinCodesCount, string[] connectedModules)
         {
             _model = model;
             _pinsCount = pinsCount;
@@ -34,7 +34,7 @@ namespace Obmelor.SOLO
             _connectedModules = connectedModules;
             Presenter = new ExtendedPinCodesPresenter(model, MainController.Instance, this);
             var spins = new BindingList<ValuesArrayConfigurationData>();
-            for (int i = 1; i <= spinCodes; i++)
+            for (int i = 1; i <= spinCodesCount; i++)
             {
                 spins.Add(new ValuesArrayConfigurationData("SPIN" + i, "", "") { ValuesArray = new[] { "", "", "0" } });
                 model.Data.Add(spins.Last());

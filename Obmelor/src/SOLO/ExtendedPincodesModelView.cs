@@ -16,7 +16,7 @@ namespace Obmelor.SOLO
         public BindingList<SingleExtendedPinCodeModel> PinCodes { get; set; }
 
         public ExtendedPincodesModelView(IList<ConfigurationData> modelData, int pinsCount, int outputsCount)
-            : base(modelData, new object[] { pinsCount, outputsCount })
+            : base(modelData, pinsCount, outputsCount)
         {
 
         }
@@ -57,9 +57,9 @@ namespace Obmelor.SOLO
 
         public override void ResetToDefaultData()
         {
-            foreach (SingleExtendedPinCodeModel PinCodesData in PinCodes)
+            foreach (SingleExtendedPinCodeModel pinCode in PinCodes)
             {
-                PinCodesData.ResetToDefaultData();
+                pinCode.ResetToDefaultData();
             }
         }
 

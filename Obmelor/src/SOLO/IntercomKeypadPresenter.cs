@@ -22,7 +22,7 @@ namespace Obmelor.SOLO
 		{
 			IList<ConfigurationData> data = ExcelUtils.CreateIntercomGroupTemplate(fileName).LoadParametersFromFile(lcdNamesColumn);
 
-			if (data != null && data.ToList().Count > 0)
+			if (data != null && data.Count > 0)
 			{
 				if (!PassOutputValue(data.ToList()))
 				{
@@ -38,15 +38,15 @@ namespace Obmelor.SOLO
 				// rather than keeping earlier values.
 				_mv.ResetKeypadGroups();
 
-				foreach (ConfigurationData registerGroup in _model.Data)
+				foreach (ConfigurationData entry in _model.Data)
 				{
 					// Entries are matched by exact name; model entries with no match in the file
 					// keep their current value.
-					ConfigurationData data1 = data.ToList().Find(x => registerGroup.Name.Equals(x.Name));
+					ConfigurationData foundData = data.ToList().Find(x => entry.Name.Equals(x.Name));
 
-					if (data1 != null)
+					if (foundData != null)
 					{
-						registerGroup.CopyData(data1);
+						entry.CopyData(foundData);
 					}
 				}
 
@@ -68,7 +68,7 @@ namespace Obmelor.SOLO
 
 		public void SaveIntercomGroupsToFile(string fileName)
 		{
-			ExcelUtils.CreateIntercomGroupTemplate(fileName).SaveParametersToFile(((BindingList<IntercomKeypadGroup>)_mv.Groups).ToList());
+			ExcelUtils.CreateIntercomGroupTemplate(fileName).SaveParametersToFile((BindingList<IntercomKeypadGroup>)_mv.Groups);
 		}
 	}
 }

@@ -48,11 +48,11 @@ namespace Obmelor.SOLO
             List<PinCodeData> data = new List<PinCodeData>();
 
             // Rows are written left table first, then right table, in code order.
-            data.AddRange(_mv.Output1Pins.Select(x => x.DataCfg).ToList());
+            data.AddRange(_mv.Output1Pins.Select(x => x.DataCfg));
 
             if (_mv.Output2Pins != null)
             {
-                data.AddRange(_mv.Output2Pins.Select(x=> x.DataCfg).ToList());
+                data.AddRange(_mv.Output2Pins.Select(x=> x.DataCfg));
                 
             }
 

@@ -121,7 +121,7 @@ namespace Obmelor.SOLO
         }
 
         public SingleExtendedPinCodeModel(IList<ConfigurationData> modelData, int pinNumber)
-            : base(modelData, new object[] { pinNumber })
+            : base(modelData, pinNumber)
         {
 
         }

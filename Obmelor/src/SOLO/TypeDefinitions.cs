@@ -290,7 +290,7 @@ namespace Obmelor.SOLO
                 Convert.ToBoolean(dataGridViewClip.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue) &&
                 _mv.CheckedOutputsCount > _mv.MaxAllowedOutputs)
             {
-                (dataGridViewClip.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell).Value = false;
+                dataGridViewClip.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = false;
                 MessageBox.Show(Properties.Resources.MaxAllowedOutputs);
             }
         }
@@ -748,12 +748,12 @@ namespace Obmelor.SOLO
                 {
                     value = "";
                 }
-                string cnt = Regex.Match(value, @"^\d+(?=.*)").Value;
+                string mainOutputs = Regex.Match(value, @"^\d+(?=.*)").Value;
                 value = value.TrimStart(new char[] { '1', '2' });
                 value = FormatSharedOutputValue(moduleValue, value);
-                if (!string.IsNullOrEmpty(cnt))
+                if (!string.IsNullOrEmpty(mainOutputs))
                 {
-                    value = value.Insert(0, cnt);
+                    value = value.Insert(0, mainOutputs);
                 }
             }
             else
@@ -781,17 +781,17 @@ namespace Obmelor.SOLO
         {
             string value = _data.ValuesArray[ValueIndex];
             value = value.Replace("0", "");
-            string val, pattern = @"^\d+(?=.*)";
-            val = Regex.Match(value, pattern).Value;
+            string mainOutputs, pattern = @"^\d+(?=.*)";
+            mainOutputs = Regex.Match(value, pattern).Value;
             if (set)
             {
-                val = FormatSharedOutputValue(output.ToString(), val);
+                mainOutputs = FormatSharedOutputValue(output, mainOutputs);
             }
             else
             {
-                val = val.Replace(output.ToString(), "");
+                mainOutputs = mainOutputs.Replace(output, "");
             }
-            value = value.TrimStart(new char[] { '1', '2' }).Insert(0, val);
+            value = value.TrimStart(new char[] { '1', '2' }).Insert(0, mainOutputs);
             _data.ValuesArray[ValueIndex] = value;
             if (value == "")
             {
@@ -808,23 +808,23 @@ namespace Obmelor.SOLO
         /// set. Other names are searched anywhere in the string. With "12A3", "1" and "A3" read
         /// true and "A1" reads false.
         /// </summary>
-        private bool GetSharedOutputProperty(string value)
+        private bool GetSharedOutputProperty(string output)
         {
-            string val = _data.ValuesArray[ValueIndex];
-            if (val.Equals("0"))
+            string storedValue = _data.ValuesArray[ValueIndex];
+            if (storedValue.Equals("0"))
             {
                 ResetToDefaultData();
             }
 
             int outputVal = 0;
-            if (int.TryParse(value, out outputVal))
+            if (int.TryParse(output, out outputVal))
             {
                 string pattern=@"^\d+(?=.*)";
-                return Regex.Match(val.Trim(new char[] { '0' }), pattern).Value.Contains(outputVal.ToString());
+                return Regex.Match(storedValue.Trim(new char[] { '0' }), pattern).Value.Contains(outputVal.ToString());
             }
             else
             {
-                return val.Contains(value);
+                return storedValue.Contains(output);
             }           
         }
 
@@ -837,8 +837,7 @@ namespace Obmelor.SOLO
         {
             if (string.IsNullOrEmpty(currentValue))
             {
-                currentValue = value;
-                return currentValue;
+                return value;
             }
             if (!currentValue.Contains(value))
             {
@@ -846,8 +845,7 @@ namespace Obmelor.SOLO
                 {
                     if (String.Compare(value, 0, currentValue, i, 1) < 0)
                     {
-                        currentValue = currentValue.Insert(i, value);
-                        return currentValue;
+                        return currentValue.Insert(i, value);
                     }
                 }
                 currentValue += value;

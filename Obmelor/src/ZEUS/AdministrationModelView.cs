@@ -84,7 +84,7 @@ namespace Obmelor.ZEUS
         }
 
         public AdministrationModelView(IList<ConfigurationData> modelData, bool fullModel)
-            : base(modelData, new object[]{fullModel})
+            : base(modelData, fullModel)
         {
         }
 
