@@ -275,7 +275,7 @@ namespace Obmelor.SYLATO
         {
             var showInput2 = ( bool )args[0];
             var showLogFull = ( bool )args[1];
-            int administratorsCount = (( bool )args[2]) ? 7 : 6;
+            int lnCount = (( bool )args[2]) ? 7 : 6;
             ConfigurationData globalCodeNotif = _modelData.FirstOrDefault( x => x.Name.Equals( "NOTF" ) );
 
             if( globalCodeNotif != null )
@@ -286,15 +286,15 @@ namespace Obmelor.SYLATO
                 _globalPinCodeNotif.PropertyChanged += _globalPinCodeNotif_PropertyChanged;
             }
             SimpleConfigurationData ln;
-            const string administratorNamePattern = "LN{0}";
+            const string lnPattern = "LN{0}";
             Administrators = new BindingList<AdministratorData>();
 
             // Fills _lnParameters in order LN1, LN2, … so index i-1 holds LNi. The removals below
             // rely on this: index 1 is LN2 and index 5 is LN6.
-            for( var i = 1; i < administratorsCount + 1; ++i )
+            for( var i = 1; i < lnCount + 1; ++i )
             {
-                var administratorName = String.Format( administratorNamePattern, i );
-                CreateAndAddConfigurationEntry( out ln, administratorName );
+                var lnName = String.Format( lnPattern, i );
+                CreateAndAddConfigurationEntry( out ln, lnName );
                 _lnParameters.Add( ln );
             }
             
@@ -318,7 +318,7 @@ namespace Obmelor.SYLATO
             }
 
             // There are always five administrator rows, numbered 1 to 5, whatever
-            // administratorsCount is. Each row gets the whole LN list and the model data.
+            // lnCount is. Each row gets the whole LN list and the model data.
             for( var i = 1; i < 6; ++i )
             {
                 Administrators.Add( new AdministratorData( i, _lnParameters, _modelData ) );
@@ -341,11 +341,11 @@ namespace Obmelor.SYLATO
         {
             // Names are returned in this order: ADF, TST, SL, TSTT, then every LN name (LNN last
             // when present), then each administrator's number parameter. The args are not used.
-            var str = new List<string> { _autoCall.Name, _autoTest.Name, _securityLevel.Name, _testSmsSendingTime.Name };
-            str.AddRange( _lnParameters.Select( x => x.Name ) );
-            str.AddRange( Administrators.Select( x => x.AdminNumberCfg.Name ) );
+            var names = new List<string> { _autoCall.Name, _autoTest.Name, _securityLevel.Name, _testSmsSendingTime.Name };
+            names.AddRange( _lnParameters.Select( x => x.Name ) );
+            names.AddRange( Administrators.Select( x => x.AdminNumberCfg.Name ) );
 
-            return str;
+            return names;
         }
     }
 }

@@ -159,17 +159,17 @@ namespace Obmelor.SYLATO
 
 			// The match on Value is ordinal and case-sensitive; when several list entries share a
 			// value, the first one wins.
-			T actionProperty = propertyList.FirstOrDefault( m => string.Equals
+			T matchingEntry = propertyList.FirstOrDefault( m => string.Equals
 				( m.Value, property.Value ));
 
-			if( actionProperty == null )
+			if( matchingEntry == null )
 			{
 				// An unknown stored value maps to the default entry for display only, and the
 				// model keeps the unknown string. defaultIndex must be a valid list index, as it
 				// is also read above.
 				return propertyList[defaultIndex];
 			}
-			return actionProperty;
+			return matchingEntry;
 		}
 		
 		
@@ -339,7 +339,7 @@ namespace Obmelor.SYLATO
 				// Lets fill in the blanks
 				timerList.Add(onTime + "-" + offTime + "/ON");
 				// Rejoined without a trailing comma, unlike the append path below.
-				property.ValueSuffix = string.Join(",", timerList).ToString();
+				property.ValueSuffix = string.Join(",", timerList);
 				return;
 			}
 
@@ -360,7 +360,7 @@ namespace Obmelor.SYLATO
 				timerList[timerIndex] = timerList[timerIndex].Replace(
 					timerList[timerIndex],
 					onTime + "-" + offTime + "/ON");
-				property.ValueSuffix = string.Join(",", timerList).ToString();
+				property.ValueSuffix = string.Join(",", timerList);
 				return;
 			}
 
@@ -573,7 +573,7 @@ namespace Obmelor.SYLATO
 				// "9:30-11:30/ON" [the gibberish is /ON if the state is on]
 				var builder = new StringBuilder( timerList[index] );
 				// data.Value must be non-null, and index must fall within the entry list.
-				string theIndex = timerList[index];
+				string timerEntry = timerList[index];
 
 				// A value containing "/ON" replaces everything after '-'; any other value replaces
 				// everything before it. With "9:30-11:30/ON", "12:00/ON" gives "9:30-12:00/ON" and
@@ -581,10 +581,10 @@ namespace Obmelor.SYLATO
 				if (value.Contains("/ON"))
 				{
 					// Locate "-"
-					int timeBindex = theIndex.IndexOf('-');
+					int dashIndex = timerEntry.IndexOf('-');
 
 					// Remove the old "ON" format timer
-					builder.Remove(timeBindex + 1, theIndex.Length - timeBindex - 1);
+					builder.Remove(dashIndex + 1, timerEntry.Length - dashIndex - 1);
 
 					// Now add the (just enabled) value to the back of the string
 					builder.Append(value);

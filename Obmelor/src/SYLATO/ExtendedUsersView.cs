@@ -15,7 +15,7 @@ namespace Obmelor.SYLATO
         private readonly int _outputs;
         private readonly string[] _connectedModules;
         private bool _confirmed = false;
-        private readonly IMainController _mainController = MainController.Instance as MainController;
+        private readonly IMainController _mainController = MainController.Instance;
 
         List<BindingSource> _bindings = new List<BindingSource>();
 

@@ -31,10 +31,10 @@ namespace Obmelor.SYLATO
         private const string EVENTS_COUNT_PATTERN = @"(?<=Entries:)[\d]+(?=[^\d])";
         private MainController _controller;
         /// <summary>
-        /// Hides the base Model and casts the shared model view; the result is null if that model
+        /// Casts the shared model view; the result is null if that model
         /// view is not a LogModelView.
         /// </summary>
-        private new LogModelView Model
+        private LogModelView LogModel
         {
             get { return _modelView as LogModelView; }
         }
@@ -189,7 +189,6 @@ namespace Obmelor.SYLATO
             int newEventsCount = 0;
 
             Regex entriesReg = new Regex(EVENTS_COUNT_PATTERN, RegexOptions.IgnoreCase);
-            Regex noLogReg = new Regex(@"(?<=.*)NO LOG Entries(?=.*)", RegexOptions.IgnoreCase);
 
             Match matchEntries = entriesReg.Match(response);
 
@@ -305,8 +304,8 @@ namespace Obmelor.SYLATO
                 eventsCount = Int32.Parse(match.Value);
             }
 
-            Model.SetEventsCount(eventsCount);
-            (_view as LogView).SetMaxEvents(eventsCount);
+            LogModel.SetEventsCount(eventsCount);
+            _logView.SetMaxEvents(eventsCount);
         }
     }
 }

@@ -291,9 +291,9 @@ namespace Obmelor.SYLATO
             return foundProvider;
         }
 
-        private PrepayCardData GetProviderByCallingCodeName(string p)
+        private PrepayCardData GetProviderByCallingCodeName(string callingCodeName)
         {
-            switch (p)
+            switch (callingCodeName)
             {
                 // These indexes follow the order in which CreateData fills Providers; any other
                 // name gives null.

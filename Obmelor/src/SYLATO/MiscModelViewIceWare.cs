@@ -130,7 +130,7 @@ namespace Obmelor.SYLATO
                 // Only a member of Providers is accepted, so null or an unknown object leaves the
                 // current provider in place. Calling codes the provider does not show are cleared,
                 // and the event raised is SelectedProvider, not Provider.
-                PrepayCardData newValue = (from x in Providers where x == value select x).FirstOrDefault() as PrepayCardData;
+                PrepayCardData newValue = (from x in Providers where x == value select x).FirstOrDefault();
                 _currentProvider = newValue == null ? _currentProvider : newValue;
 
                 ResetCallingCodesNotDisplayed(_currentProvider);
@@ -236,7 +236,7 @@ namespace Obmelor.SYLATO
         {
             // The match is exact and case-sensitive. With no match, IndexOf(null) gives -1.
             var list = from x in Providers where x.DefaultCrefAppendix.Equals(text) select x;
-            PrepayCardData p = list.FirstOrDefault() as PrepayCardData;
+            PrepayCardData p = list.FirstOrDefault();
             return Providers.IndexOf(p);
         }
 
@@ -249,7 +249,7 @@ namespace Obmelor.SYLATO
         private PrepayCardData FindAndSetProvider()
         {
             PrepayCardData result = null;
-            PrepayCardData crefDefault = Providers[0];
+            PrepayCardData defaultProvider = Providers[0];
 
             // Every branch picks a list item, so result is never null. No codes gives index 0, a
             // CC1 value is looked up, and codes only in CC2 or CC3 also fall back to index 0.
@@ -263,7 +263,7 @@ namespace Obmelor.SYLATO
             }
             else
             {
-                result = crefDefault;
+                result = defaultProvider;
             }
 
             // EUR is rewritten to USD on the chosen provider itself, so the change stays on that

@@ -72,8 +72,8 @@ namespace Obmelor.SYLATO
         {
             if (Obmelor.Utilities.MessageBoxHelper.ConfirmRemoteRead())
             {
-                string cmdReadMisc = "CC3";
-                _mainController.ReadConfiguration(new SmsReadOperation(String.Empty, ";PPA;PCREF;PCN;", cmdReadMisc));
+                string expectedParameter = "CC3";
+                _mainController.ReadConfiguration(new SmsReadOperation(String.Empty, ";PPA;PCREF;PCN;", expectedParameter));
             }
         }
 
@@ -117,14 +117,14 @@ namespace Obmelor.SYLATO
         /// The index is set only when it differs, which avoids another round of selection events;
         /// ResetBindings(false) rereads every value without rebuilding the binding metadata.
         /// </summary>
-        public void NotifyChangedProprties(string propName)
+        public void NotifyChangedProperties(string propName)
         {
             if (propName.Equals("SelectedProvider"))
             {
-                int pi = mv.GetProviderIndex();
-                if (pi != comboBoxProviders.SelectedIndex)
+                int index = mv.GetProviderIndex();
+                if (index != comboBoxProviders.SelectedIndex)
                 {
-                    comboBoxProviders.SelectedIndex = pi;
+                    comboBoxProviders.SelectedIndex = index;
                 }
                 miscModelViewBindingSource.ResetBindings(false);
             }

@@ -75,11 +75,11 @@ namespace Obmelor.SYLATO
             textBox5.Enabled = !enable;
         }
 
-        void TextFieldsToReadOnly(bool enable)
+        void TextFieldsToReadOnly(bool readOnly)
         {
-            textBoxCallingCode.ReadOnly = enable;
-            textBoxCurrencyCode.ReadOnly = enable;
-            textBoxValue.ReadOnly = enable;
+            textBoxCallingCode.ReadOnly = readOnly;
+            textBoxCurrencyCode.ReadOnly = readOnly;
+            textBoxValue.ReadOnly = readOnly;
         }
 
         private void SetControls(int index)
@@ -89,7 +89,7 @@ namespace Obmelor.SYLATO
             TextFieldsToReadOnly(index != 0);
         }
 
-        public void NotifyChangedProprties(string propName)
+        public void NotifyChangedProperties(string propName)
         {
             if (propName.Equals("SelectedProvider"))
             {
@@ -122,8 +122,8 @@ namespace Obmelor.SYLATO
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
-                string simCardType = "CC3";
-                _mainController.ReadConfiguration(new SmsReadOperation("", ";PPA;PCREF;PCN;", simCardType));
+                string expectedParameter = "CC3";
+                _mainController.ReadConfiguration(new SmsReadOperation("", ";PPA;PCREF;PCN;", expectedParameter));
             }
         }
 
@@ -132,8 +132,8 @@ namespace Obmelor.SYLATO
             if (MessageBoxHelper.ConfirmRemoteSend())
             {
                 // The arguments are ignored, and every parameter name of this page is sent.
-                IEnumerable<string> text = mv.GetConfigParameterNames(new object[] { });
-                _mainController.SendConfiguration(text, false);
+                IEnumerable<string> names = mv.GetConfigParameterNames();
+                _mainController.SendConfiguration(names, false);
             }
         }
     }

@@ -49,7 +49,7 @@ namespace Obmelor.SYLATO
         {
             if (e.PropertyName.Equals("SelectedProvider"))
             {
-                _miscView.NotifyChangedProprties(e.PropertyName);
+                _miscView.NotifyChangedProperties(e.PropertyName);
             }
         }
     }

@@ -146,9 +146,9 @@ namespace Obmelor.SYLATO
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
-                string output = "OS";
+                string expectedParameter = "OS";
                 // One read request with a fixed parameter list and the output tag "OS".
-                _mainController.ReadConfiguration(new SmsReadOperation("", ";PPA;PWG;POD;POS;", output));
+                _mainController.ReadConfiguration(new SmsReadOperation("", ";PPA;PWG;POD;POS;", expectedParameter));
             }            
         }
 

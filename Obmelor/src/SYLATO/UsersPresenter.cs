@@ -26,7 +26,7 @@ namespace Obmelor.SYLATO
 
         public void LoadUserClipsDataFromFile(string fileName)
         {
-            List<ConfigurationData> loadedParameters = ((IEnumerable<ConfigurationData>)ExcelUtils.CreateUserClipsTemplate(fileName).LoadParametersFromFile(new object[0])).ToList();
+            List<ConfigurationData> loadedParameters = ExcelUtils.CreateUserClipsTemplate(fileName).LoadParametersFromFile().ToList();
             
             // A file with no parameters changes nothing. Otherwise the controller checks the save
             // status before every clip is reset and refilled.
@@ -39,13 +39,13 @@ namespace Obmelor.SYLATO
                 // Clips are matched by Name. A clip missing from the file keeps its reset value,
                 // file entries with unknown names are ignored, and for a duplicated name the first
                 // entry wins.
-                foreach (PhoneNumberConfigurationData cd in _mv.ClipList)
+                foreach (PhoneNumberConfigurationData clip in _mv.ClipList)
                 {
-                    ConfigurationData tmp = loadedParameters.Find(x => { return cd.Name.Equals(x.Name); });
+                    ConfigurationData data = loadedParameters.Find(x => { return clip.Name.Equals(x.Name); });
                     
-                    if (tmp != null)
+                    if (data != null)
                     {
-                        cd.CopyData(tmp);                                            
+                        clip.CopyData(data);                                            
                     }
                 }
                
@@ -57,7 +57,7 @@ namespace Obmelor.SYLATO
         public void SaveUserClipsToFile(string fileName)
         {
             // Writes the whole clip list through the same template that import reads.
-            ExcelUtils.CreateUserClipsTemplate(fileName).SaveParametersToFile(_mv.ClipList.ToList());
+            ExcelUtils.CreateUserClipsTemplate(fileName).SaveParametersToFile(_mv.ClipList);
         }
 
     }

@@ -49,7 +49,7 @@ namespace Obmelor.SYLATO
         /// Field initialisers run before the constructor body, so the controller is already set
         /// when the presenter is created and its event is subscribed.
         /// </summary>
-        IMainController _mainController = MainController.Instance as MainController;
+        IMainController _mainController = MainController.Instance;
 
         private List<BindingSource> _bindings=new List<BindingSource>();
 
@@ -226,9 +226,9 @@ namespace Obmelor.SYLATO
             {
                // The model view collects only the parameter names belonging to slots minSlot
                // through maxSlot, so clips outside the range are not sent.
-               IEnumerable<string> cp = mv.GetConfigParameterNames(minSlot, maxSlot);
+               IEnumerable<string> names = mv.GetConfigParameterNames(minSlot, maxSlot);
 
-               _mainController.SendConfiguration(cp,false);              
+               _mainController.SendConfiguration(names,false);              
             }           
 
         }
